@@ -1,0 +1,64 @@
+using DRAREBEX.Mobile.FeatureToggling;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Configurations;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Shared;
+using Primer.Xamarin.Components;
+using Telerik.XamarinForms.DataVisualization.Common.Model.Properties;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class HomePage : BasePage
+    {
+        private const string CardBackgroundKey = "app-homepage-style-card-background";
+
+        public HomePage()
+        {            
+            InitializeComponent();
+            // Set in code after InitializeComponent so it replaces any template declared in XAML.
+            trends.ItemTemplate = CreateTrendTemplate();
+        }
+
+        private DataTemplate CreateTrendTemplate()
+        {
+            // The factory runs once per realized item, so each card is built fresh and takes its
+            // values from the bound item through the binding paths below.
+            return new DataTemplate(() =>
+            {
+                var card = new ContentCard();
+                card.BackgroundColor = GetCardBackground();
+                card.SetBinding(ContentCard.CommandProperty, "TappedCommand");
+                card.SetBinding(ContentCard.HeadingTextProperty, "DisplayTitle");
+                card.HeightRequest = 160d;
+                card.SetBinding(ContentCard.ImageSourceProperty, "ImageFileName");
+                card.SetValue(ContentCard.ShowImageProperty, true);
+                card.SetValue(ContentCard.SizeProperty, ContentCardEnums.Size.Medium);
+                card.WidthRequest = 200d;
+
+                // The 16 left padding spaces the cards apart along the scrolling collection.
+                return new ContentView
+                {
+                    Padding = new Thickness(16d, 0d, 0d, 0d),
+                    Content = card
+                };
+            });
+        }
+
+        private Color GetCardBackground()
+        {
+            if (Resources != null && Resources.TryGetValue(CardBackgroundKey, out var value))
+            {
+                return (Color)value;
+            }
+
+            // Falls back to the application-wide dictionary when the page has no entry for the
+            // key. The indexer throws KeyNotFoundException if neither defines it, and the cast
+            // throws if the resource is not a Color.
+            return (Color)Application.Current.Resources[CardBackgroundKey];
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Classes;
+
+namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
+{
+    public enum ProductType
+    {
+        Wet,
+        Adhesive,
+        ColorSwatch
+    }
+
+    /// <summary>
+    /// Device sources. The D50 and D65 suffixes name the illuminant of the reading. Unknown comes
+    /// first, so it is the default value, 0.
+    /// </summary>
+    public enum DeviceReadingType
+    {
+        Unknown,
+        DataColor_ColorReader,
+        Nix_D50,
+        ColorEye,
+        ColorMuse_D65,
+        Nix_D65
+    }
+}

@@ -1,0 +1,11 @@
+namespace Primer.Xamarin.Components.ContentCardEnums
+{
+    /// <summary>
+    /// Default is the zero value, so an unset size resolves to it.
+    /// </summary>
+    public enum Size
+    {
+        Default,
+        Small
+    }
+}

@@ -1,0 +1,13 @@
+namespace Primer.Xamarin.Components.ToastEnums
+{
+    /// <summary>
+    /// Same members in the same order as the messaging State, so both cast alike.
+    /// </summary>
+    public enum State
+    {
+        Neutral,
+        Warning,
+        Success,
+        Error
+    }
+}

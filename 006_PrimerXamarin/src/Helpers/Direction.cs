@@ -1,0 +1,11 @@
+namespace Primer.Xamarin.Helpers
+{
+    /// <summary>
+    /// FromTop is the zero value and so the default direction.
+    /// </summary>
+    public enum Direction
+    {
+        FromTop,
+        FromBottom
+    }
+}

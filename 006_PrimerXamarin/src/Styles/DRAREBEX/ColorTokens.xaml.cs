@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Primer.Xamarin.Styles.DRAREBEX
+{
+    [XamlFilePath("Styles\\DRAREBEX\\ColorTokens.xaml")]
+    public partial class ColorTokens : ResourceDictionary
+    {
+        /// <summary>
+        /// Code-behind for ColorTokens.xaml, pairing the markup with this ResourceDictionary.
+        /// </summary>
+        public ColorTokens()
+        {
+            // Loads the XAML entries; until it runs, the dictionary holds no colours.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Primer.Xamarin.Styles.Norbenex
+{
+    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Styles\\Norbenex\\Typography.xaml")]
+    public partial class Typography : global::Xamarin.Forms.ResourceDictionary
+    {
+        /// <summary>
+        /// Builds the text presets; each Label style looks up HeadingFont, RegularFont, BoldFont
+        /// and the prominent text color through StaticResource from the merged dictionaries.
+        /// </summary>
+        public Typography()
+        {
+            InitializeComponent();
+
+        }
+    }
+}

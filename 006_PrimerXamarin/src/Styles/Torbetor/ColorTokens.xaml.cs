@@ -1,0 +1,18 @@
+using Xamarin.Forms.Xaml;
+
+namespace Primer.Xamarin.Styles.Torbetor
+{
+    [XamlFilePath("Styles\\Torbetor\\ColorTokens.xaml")]
+    public partial class ColorTokens : global::Xamarin.Forms.ResourceDictionary
+    {
+        /// <summary>
+        /// Loads the colour entries declared in ColorTokens.xaml via the generated
+        /// InitializeComponent.
+        /// </summary>
+        public ColorTokens()
+        {
+            // Without this call the dictionary stays empty and lookups fail.
+            InitializeComponent();
+        }
+    }
+}

@@ -54,7 +54,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
                 // Cached the same way as RGB and cleared by the XYZ setter.
                 if (_LAB == null)
                 {
-                    _LAB = ColorMathHelpers.XYZtoLAB(XYZ);
+                    _LAB = ColorMathHelpers.XYZtoLAB(XYZ, ColorMathConstants.IlluminantAndObserver.D65_2Degrees);
                 }
                 return _LAB;
             }

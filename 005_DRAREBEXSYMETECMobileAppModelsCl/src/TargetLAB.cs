@@ -8,11 +8,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
     /// </summary>
     public class TargetLAB
     {
-        public ColorIT.ColorSpaces.Classes.AB AB = null;
+        public AB AB = null;
         public ColorIT.ColorSpaces.Classes.LAB LAB = null;
 
 
-        public TargetLAB(ColorIT.ColorSpaces.Classes.LAB lab, ColorIT.ColorSpaces.Classes.AB ab)
+        public TargetLAB(ColorIT.ColorSpaces.Classes.LAB lab, AB ab)
         {
             this.AB = ab;
             LAB = lab;

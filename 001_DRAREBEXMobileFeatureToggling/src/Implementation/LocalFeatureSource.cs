@@ -39,6 +39,11 @@ namespace DRAREBEX.Mobile.FeatureToggling.Implementation
 
         private T ParseFeatureValue<T>(object obj)
         {
+            // A JSON object read as a list of key/value pairs goes through a dictionary of them.
+            if (obj is JObject && typeof(T).IsGenericType && typeof(T).GetGenericTypeDefinition() == typeof(IEnumerable<>))
+            {
+                return (T)(obj as JObject).ToObject(typeof(Dictionary<,>).MakeGenericType(typeof(T).GetGenericArguments()[0].GetGenericArguments()));
+            }
             // Objects and arrays arrive as JToken and convert through Json.NET to T.
             if (obj is JToken)
             {
@@ -49,9 +54,9 @@ namespace DRAREBEX.Mobile.FeatureToggling.Implementation
             {
                 return (T)enumVal;
             }
-            // Primitive JSON values are boxed as long, double, bool or string, so a direct
-            // unboxing cast to int throws and returns null.
-            return (T)obj;
+            // Primitive JSON values are boxed as long, double, bool or string, so they convert
+            // through Json.NET too, for example 10 read as double or int.
+            return new JValue(obj).ToObject<T>();
         }
     }
 }

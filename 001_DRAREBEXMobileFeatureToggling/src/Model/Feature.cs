@@ -1,3 +1,4 @@
+using System;
 using DRAREBEX.Mobile.FeatureToggling.Interfaces;
 
 namespace DRAREBEX.Mobile.FeatureToggling.Model
@@ -12,5 +13,13 @@ namespace DRAREBEX.Mobile.FeatureToggling.Model
         /// Immutable once built; the value is fixed for the life of the instance.
         /// </summary>
         public T Value { get; }
+
+        /// <summary>
+        /// Hands the feature's value to the given action.
+        /// </summary>
+        public void OnFeature(Action<T> onFeature)
+        {
+            onFeature(Value);
+        }
     }
 }

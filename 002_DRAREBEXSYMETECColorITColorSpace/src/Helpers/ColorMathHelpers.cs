@@ -471,7 +471,7 @@ namespace DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Helpers
                 }
                 else
                 {
-                    T = 0.38 + Math.Abs(0.4 * Math.Cos((standardLab.Hue + 35) * (Math.PI / 180)));
+                    T = 0.36 + Math.Abs(0.4 * Math.Cos((standardLab.Hue + 35) * (Math.PI / 180)));
                 }
                 // F rises from 0 towards 1 with chroma. At C = 0, SH equals SC; at high chroma, SH
                 // approaches SC × T.
@@ -534,6 +534,10 @@ namespace DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Helpers
                 trialLabPrime.A = trialLab.A * (1 + G);
 
                 H_ = (standardLabPrime.Hue + trialLabPrime.Hue) / 2;
+                // Hues more than 180 degrees apart are averaged across 0/360 (rounded, so that
+                // exactly opposite hues keep the plain mean despite floating-point noise).
+                if (Math.Round(Math.Abs(standardLabPrime.Hue - trialLabPrime.Hue), 9) > 180)
+                    H_ += H_ < 180 ? 180 : -180;
                 C_ = (standardLabPrime.Chroma + trialLabPrime.Chroma) / 2;
 
                 deltaCPrime = Math.Sqrt(Math.Pow(trialLabPrime.A, 2) + Math.Pow(trialLab.B, 2)) - Math.Sqrt(Math.Pow(standardLabPrime.A, 2) + Math.Pow(standardLab.B, 2));
@@ -546,14 +550,11 @@ namespace DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Helpers
                 }
                 else
                 {
-                    Double val = Math.Sqrt(0.5 * (standardLabPrime.Chroma * trialLabPrime.Chroma + standardLabPrime.A * trialLabPrime.A + standardLabPrime.B * trialLabPrime.B));
-                    // Rounding can make the radicand slightly negative for near-opposite colours.
-                    // The resulting NaN is mapped to a hue difference of 0 instead of poisoning
-                    // ΔE.
-                    if (Double.IsNaN(val))
-                        deltaHPrime = 0;
-                    else
-                        deltaHPrime = (standardLabPrime.A * trialLabPrime.B - trialLabPrime.A * standardLabPrime.B) / Math.Sqrt(0.5 * (standardLabPrime.Chroma * trialLabPrime.Chroma + standardLabPrime.A * trialLabPrime.A + standardLabPrime.B * trialLabPrime.B));
+                    // ΔH′ = 2√(C1′C2′)·sin(Δh′/2), with Δh′ taken the short way round the hue circle.
+                    Double dhPrime = trialLabPrime.Hue - standardLabPrime.Hue;
+                    if (dhPrime > 180) dhPrime -= 360;
+                    else if (dhPrime < -180) dhPrime += 360;
+                    deltaHPrime = 2 * Math.Sqrt(standardLabPrime.Chroma * trialLabPrime.Chroma) * Math.Sin(dhPrime / 2 * (Math.PI / 180));
                 }
                 SL = 1 + 0.015 * Math.Pow((L_ - 50), 2) / Math.Sqrt(20 + Math.Pow((L_ - 50), 2));
                 SC = 1 + 0.045 * C_;

@@ -1228,7 +1228,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 		private static List<TargetLAB> MakeGoldenSpirals(int degrees, bool reverseL, Color color)
 		{
 			var allPoints = GetGoldenTrainaglePoints(degrees, color.LAB);
-			var stepCounter = 0;
+			// The step count is the largest LFactor (5, point H), as in GetCombinations.
+			var stepCounter = allPoints.Max(point => point.LFactor);
 			var newPoints = new List<TargetLAB>();
 			foreach (var point in allPoints)
 			{

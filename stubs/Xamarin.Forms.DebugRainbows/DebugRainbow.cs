@@ -1,0 +1,14 @@
+// Stand-in for Xamarin.Forms.DebugRainbows: the attached ShowColors property (a layout debugging
+// aid; nothing is coloured here).
+namespace Xamarin.Forms.DebugRainbows
+{
+	public static class DebugRainbow
+	{
+		public static readonly BindableProperty ShowColorsProperty =
+			BindableProperty.CreateAttached("ShowColors", typeof(bool), typeof(DebugRainbow), false);
+
+		public static bool GetShowColors(BindableObject bindable) => (bool)bindable.GetValue(ShowColorsProperty);
+
+		public static void SetShowColors(BindableObject bindable, bool value) => bindable.SetValue(ShowColorsProperty, value);
+	}
+}

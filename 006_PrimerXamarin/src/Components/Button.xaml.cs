@@ -3,7 +3,7 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PancakeView;
-using static Primer.Xamarin.Components.ButtonEnums;
+using Primer.Xamarin.Components.ButtonEnums;
 using Size = Primer.Xamarin.Components.ButtonEnums.Size;
 using Style = Primer.Xamarin.Components.ButtonEnums.Style;
 using Primer.Xamarin.Helpers;
@@ -50,6 +50,7 @@ namespace Primer.Xamarin.Components
         }
 
         public static readonly BindableProperty VariantProperty = BindableProperty.Create(nameof(Variant), typeof(Variant), typeof(Button), Variant.Default, BindingMode.TwoWay, propertyChanged: OnVariantChange);
+        [TypeConverter(typeof(Converters.ButtonVariantTypeConverter))]
         public Variant Variant
         {
             get => (Variant)GetValue(VariantProperty);
@@ -207,6 +208,12 @@ namespace Primer.Xamarin.Components
                     text.TextColor = StyleHelper.TryGetColor(PmrColorButtonPrimaryText);
                     icon.TextColor = StyleHelper.TryGetColor(PmrColorButtonPrimaryText);
                     Border = new Border { Color = Color.Transparent, Thickness = 0 };
+                    break;
+                case Variant.PrimaryInverse:
+                    BackgroundColor = StyleHelper.TryGetColor(PmrColorButtonPrimaryInverted);
+                    text.TextColor = StyleHelper.TryGetColor(PmrColorButtonPrimaryTextInverted);
+                    icon.TextColor = StyleHelper.TryGetColor(PmrColorButtonPrimaryTextInverted);
+                    Border = new Border { Color = StyleHelper.TryGetColor(PmrColorButtonPrimaryInverted), Thickness = 1 };
                     break;
                 case Variant.Action:
                     BackgroundColor = StyleHelper.TryGetColor(PmrColorNeutralWhite);

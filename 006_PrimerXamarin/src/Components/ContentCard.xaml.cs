@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static Primer.Xamarin.Components.ColorSwatchEnums;
-using static Primer.Xamarin.Components.ContentCardEnums;
-using static Primer.Xamarin.Components.HeadingEnums;
+using Primer.Xamarin.Components.ColorSwatchEnums;
+using Primer.Xamarin.Components.ContentCardEnums;
+using Primer.Xamarin.Components.HeadingEnums;
 
 namespace Primer.Xamarin.Components
 {

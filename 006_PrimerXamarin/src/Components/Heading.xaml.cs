@@ -18,6 +18,7 @@ namespace Primer.Xamarin.Components
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(nameof(Text), typeof(string), typeof(Heading), string.Empty, BindingMode.TwoWay, null, OnTextChange, null, null);
 
+        [TypeConverter(typeof(Converters.HeadingSizeTypeConverter))]
         public Size Size
         {
             get => (Size)GetValue(SizeProperty);

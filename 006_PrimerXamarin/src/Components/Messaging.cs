@@ -187,7 +187,7 @@ namespace Primer.Xamarin.Components
 			{
 				switch (value)
 				{
-					case MessagingEnums.Behavior.Block:
+					case MessagingEnums.Behavior.Stacked:
 						control.stackLayout.Orientation = StackOrientation.Vertical;
 						break;
 					case MessagingEnums.Behavior.Inline:

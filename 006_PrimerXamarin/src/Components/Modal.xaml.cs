@@ -113,9 +113,9 @@ namespace Primer.Xamarin.Components
             // this page as source, so the view follows later changes to the matching property.
             modalHeader.SetBinding(ContentPage.ContentProperty, new Binding(nameof(ModalHeader), source: this));
             modalContent.SetBinding(ContentPage.ContentProperty, new Binding(nameof(ModalContent), source: this));
-            modalContent.SetBinding(MarginProperty, new Binding(nameof(ContentMargin), source: this));
+            modalContent.SetBinding(View.MarginProperty, new Binding(nameof(ContentMargin), source: this));
             modalFooter.SetBinding(ContentPage.ContentProperty, new Binding(nameof(ModalFooter), source: this));
-            modalFooter.SetBinding(MarginProperty, new Binding(nameof(FooterMargin), source: this));
+            modalFooter.SetBinding(View.MarginProperty, new Binding(nameof(FooterMargin), source: this));
             // With ShowCloseButton false the close button is hidden, and column 1 (Auto) then
             // sizes to its content.
             closeButton.SetBinding(IsVisibleProperty, new Binding(nameof(ShowCloseButton), source: this));

@@ -239,10 +239,10 @@ namespace Primer.Xamarin.Constants
         /// Lookups use the string value, so this key must keep the exact spelling used in the
         /// resource dictionary.
         /// </summary>
-        public static string PmrColorIconTextToastNeutral = "pmr-color-icon-text-toast-netural";
-        public static string PmrColorIconTextToastSuccess = "pmr-color-icon-text-toast-success";
-        public static string PmrColorIconTextToastWarning = "pmr-color-icon-text-toast-warning";
-        public static string PmrColorIconTextToastError = "pmr-color-icon-text-toast-error";
+        public static string PmrColorIconTextToastNeutral = "pmr-color-text-icon-toast-neutral";
+        public static string PmrColorIconTextToastSuccess = "pmr-color-text-icon-toast-success";
+        public static string PmrColorIconTextToastWarning = "pmr-color-text-icon-toast-warning";
+        public static string PmrColorIconTextToastError = "pmr-color-text-icon-toast-error";
         #endregion
 
         // tabs

@@ -6,6 +6,8 @@ namespace Primer.Xamarin.Helpers
     public enum Direction
     {
         FromTop,
-        FromBottom
+        FromBottom,
+        // name used by the app's pages
+        Top = FromTop
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using ColorHelper = DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Helpers.ColorMathHelpers;
 namespace Primer.Xamarin.Helpers
 {
 	/// <summary>

@@ -8,7 +8,11 @@ namespace Primer.Xamarin.Components.ButtonEnums
     {
         Default,
         Small,
-        FullWidth
+        FullWidth,
+        // names used by the app's pages
+        Large = Default,
+        Medium = Default,
+        OneHundredPercent = FullWidth
     }
 
     public enum State
@@ -29,12 +33,21 @@ namespace Primer.Xamarin.Components.ButtonEnums
         Default,
         Primary,
         Bare,
-        Action
+        Action,
+        PrimaryInverse,
+        // names used by the app's pages
+        Secondary = Default,
+        Tertiary = Bare,
+        Ghost = Bare,
+        Icon = Action
     }
 
     public enum IconPosition
     {
         Before,
-        After
+        After,
+        // names used by the app's pages
+        Left = Before,
+        Right = After
     }
 }

@@ -8,19 +8,33 @@ namespace Primer.Xamarin.Components.ColorSwatchEnums
         Default,
         XSmall,
         Small,
-        Large
+        Large,
+        // names used by the app's pages
+        Medium = Default,
+        Jumbo = Large
     }
 
     public enum Behavior
     {
         Stacked,
-        Inline
+        Inline,
+        // names used by the app's pages
+        Display = Stacked,
+        Interactive = Inline,
+        Action = Inline,
+        ButtonWithCaptionUnder = Inline
     }
 
     public enum Variant
     {
         OneColor,
         TwoColor,
-        ThreeColor
+        ThreeColor,
+        // names used by the app's pages
+        Default = OneColor,
+        Small = OneColor,
+        Flat = OneColor,
+        Pair3d = TwoColor,
+        Quad = ThreeColor
     }
 }

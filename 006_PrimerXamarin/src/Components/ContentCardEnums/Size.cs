@@ -6,6 +6,8 @@ namespace Primer.Xamarin.Components.ContentCardEnums
     public enum Size
     {
         Default,
-        Small
+        Small,
+        // name used by the app's pages
+        Medium = Default
     }
 }

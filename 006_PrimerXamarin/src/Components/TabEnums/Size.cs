@@ -7,6 +7,8 @@ namespace Primer.Xamarin.Components.TabEnums
     {
         Default,
         Small,
-        Large
+        Large,
+        // name used by the app's pages
+        Medium = Default
     }
 }

@@ -8,6 +8,8 @@ namespace Primer.Xamarin.Components.ToastEnums
         Neutral,
         Warning,
         Success,
-        Error
+        Error,
+        // name used by the app's pages
+        Destructive = Error
     }
 }

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Primer.Xamarin.Styles.DRAREBEX
 {
-    [XamlFilePath("Styles\\DRAREBEX\\ColorTokens.xaml")]
     public partial class ColorTokens : ResourceDictionary
     {
         /// <summary>

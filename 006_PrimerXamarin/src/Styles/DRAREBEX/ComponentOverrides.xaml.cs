@@ -1,6 +1,7 @@
 using Primer.Xamarin.References;
 
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Primer.Xamarin.Styles.DRAREBEX
 {

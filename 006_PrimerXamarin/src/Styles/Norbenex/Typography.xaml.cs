@@ -1,6 +1,5 @@
 namespace Primer.Xamarin.Styles.Norbenex
 {
-    [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Styles\\Norbenex\\Typography.xaml")]
     public partial class Typography : global::Xamarin.Forms.ResourceDictionary
     {
         /// <summary>

@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Primer.Xamarin.Styles.Torbetor
 {
-    [XamlFilePath("Styles\\Torbetor\\ColorTokens.xaml")]
     public partial class ColorTokens : global::Xamarin.Forms.ResourceDictionary
     {
         /// <summary>

@@ -1,0 +1,102 @@
+// Stand-in for Rg.Plugins.Popup's popup service: PopupNavigation.Instance keeps the stack of shown popups,
+// raises Pushed/Popped and sends the pages their appearing/disappearing, as the package does on a phone.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Rg.Plugins.Popup.Contracts;
+using Rg.Plugins.Popup.Events;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+
+namespace Rg.Plugins.Popup.Contracts
+{
+    public interface IPopupNavigation
+    {
+        event EventHandler<PopupNavigationEventArgs> Pushed;
+        event EventHandler<PopupNavigationEventArgs> Popped;
+        IReadOnlyList<PopupPage> PopupStack { get; }
+        Task PushAsync(PopupPage page, bool animate = true);
+        Task PopAsync(bool animate = true);
+        Task PopAllAsync(bool animate = true);
+        Task RemovePageAsync(PopupPage page, bool animate = true);
+    }
+}
+
+namespace Rg.Plugins.Popup.Events
+{
+    public class PopupNavigationEventArgs : EventArgs
+    {
+        public PopupNavigationEventArgs(PopupPage page, bool isAnimated)
+        {
+            Page = page;
+            IsAnimated = isAnimated;
+        }
+
+        public PopupPage Page { get; }
+        public bool IsAnimated { get; }
+    }
+}
+
+namespace Rg.Plugins.Popup.Extensions
+{
+}
+
+namespace Rg.Plugins.Popup.Services
+{
+    public static class PopupNavigation
+    {
+        public static IPopupNavigation Instance { get; } = new PopupNavigationImpl();
+
+        public static Task PopAsync(bool animate = true)
+        {
+            return Instance.PopAsync(animate);
+        }
+
+        class PopupNavigationImpl : IPopupNavigation
+        {
+            readonly List<PopupPage> stack = new List<PopupPage>();
+
+            public event EventHandler<PopupNavigationEventArgs> Pushed;
+            public event EventHandler<PopupNavigationEventArgs> Popped;
+
+            public IReadOnlyList<PopupPage> PopupStack => stack.AsReadOnly();
+
+            public Task PushAsync(PopupPage page, bool animate = true)
+            {
+                if (page == null)
+                    throw new ArgumentNullException(nameof(page));
+                if (stack.Contains(page))
+                    throw new InvalidOperationException("The page has been pushed already.");
+                // a popup is shown over the main page and finds its resources through it
+                if (page.Parent == null && Application.Current != null)
+                    page.Parent = (Element)Application.Current.MainPage ?? Application.Current;
+                stack.Add(page);
+                ((IPageController)page).SendAppearing();
+                Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+                return Task.CompletedTask;
+            }
+
+            public Task PopAsync(bool animate = true)
+            {
+                if (stack.Count == 0)
+                    throw new IndexOutOfRangeException("No popup page in the popup stack.");
+                return RemovePageAsync(stack[stack.Count - 1], animate);
+            }
+
+            public async Task PopAllAsync(bool animate = true)
+            {
+                while (stack.Count > 0)
+                    await PopAsync(animate);
+            }
+
+            public Task RemovePageAsync(PopupPage page, bool animate = true)
+            {
+                if (!stack.Remove(page))
+                    throw new InvalidOperationException("The page has not been pushed yet or has been removed already.");
+                ((IPageController)page).SendDisappearing();
+                Popped?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+                return Task.CompletedTask;
+            }
+        }
+    }
+}

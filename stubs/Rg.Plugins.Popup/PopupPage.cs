@@ -1,0 +1,31 @@
+// Stand-in for Rg.Plugins.Popup's PopupPage: a page shown above the current page by PopupNavigation.
+using System.Linq;
+using Xamarin.Forms;
+
+namespace Rg.Plugins.Popup.Pages
+{
+    public class PopupPage : ContentPage
+    {
+        public static readonly BindableProperty CloseWhenBackgroundIsClickedProperty =
+            BindableProperty.Create(nameof(CloseWhenBackgroundIsClicked), typeof(bool), typeof(PopupPage), true);
+
+        public bool CloseWhenBackgroundIsClicked
+        {
+            get => (bool)GetValue(CloseWhenBackgroundIsClickedProperty);
+            set => SetValue(CloseWhenBackgroundIsClickedProperty, value);
+        }
+
+        /// <summary>Called when the area around the popup is tapped; returns whether the popup closes.</summary>
+        protected virtual bool OnBackgroundClicked()
+        {
+            return CloseWhenBackgroundIsClicked;
+        }
+
+        /// <summary>Taps the background: pops this popup when OnBackgroundClicked allows it.</summary>
+        public async void SendBackgroundClick()
+        {
+            if (OnBackgroundClicked() && Services.PopupNavigation.Instance.PopupStack.Contains(this))
+                await Services.PopupNavigation.Instance.RemovePageAsync(this);
+        }
+    }
+}

@@ -4,7 +4,7 @@ using Microsoft.AppCenter.Crashes;
 using GALMEZA.SYMETEC.MobileApp.ColorPoc.Behaviors;
 using DRAREBEX.Mobile.FeatureToggling.Implementation;
 using DRAREBEX.Mobile.FeatureToggling.Interfaces;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
@@ -16,6 +16,8 @@ using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
 using Xamarin.Forms.Xaml;
 using Application = Xamarin.Forms.Application;
 using NetworkAccess = Xamarin.Essentials.NetworkAccess;
+
+[assembly: XamlCompilation(XamlCompilationOptions.Compile)]
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc
 {

@@ -9,6 +9,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
         public string ShortDescription = string.Empty;
         public string ImageName = string.Empty;
         /// <summary>
+        /// The collection's own name, shown when no translated one exists.
+        /// </summary>
+        public string LocalizedName => Name;
+        /// <summary>
         /// ID comes from TabCollectionID, and ImageName is taken from DisplayAs.
         /// </summary>
         public Collection(DcpCollection collection)

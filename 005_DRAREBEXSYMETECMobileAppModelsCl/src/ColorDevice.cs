@@ -6,7 +6,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
     {
         Wet,
         Adhesive,
-        ColorSwatch
+        ColorSwatch,
+        // names used by the app for the same products
+        Chips = ColorSwatch,
+        Paint = Wet,
+        WetTester = Wet,
+        AdhesiveTester = Adhesive
     }
 
     /// <summary>
@@ -20,6 +25,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
         Nix_D50,
         ColorEye,
         ColorMuse_D65,
-        Nix_D65
+        Nix_D65,
+        // reading sources used by the app
+        Normal,
+        Spot,
+        Read,
+        Pic,
+        AddMyImage,
+        Browser
     }
 }

@@ -397,7 +397,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
             Swiping = 1,
             PickTwo = 2,
             YourPalette = 3,
-            Restart = 4
+            Restart = 4,
+            // names used by the app for the same steps
+            ChooseColorFamilies = ColorFamilies,
+            Colors = Swiping,
+            SwipedColors = PickTwo,
+            ShowingYourPalette = YourPalette,
+            Unknown = Restart
 
         }
     }

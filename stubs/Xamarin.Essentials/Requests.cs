@@ -77,6 +77,11 @@ namespace Xamarin.Essentials
 		}
 	}
 
+	/// <summary>Thrown where the device lacks a feature; nothing here throws it.</summary>
+	public class FeatureNotSupportedException : Exception
+	{
+	}
+
 	public static class PhoneDialer
 	{
 		/// <summary>The numbers asked to be dialled.</summary>

@@ -10,7 +10,6 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using Primitives = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Primitives;
 using SkiaSharp;
 using System;
 using System.IO;

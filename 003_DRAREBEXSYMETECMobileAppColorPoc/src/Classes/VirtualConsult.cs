@@ -2,7 +2,6 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Events;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using Primitives = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Primitives;
 using SkiaSharp;
 using System;
 using System.Linq;
@@ -208,7 +207,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
         }
 
         public event EventHandler RightButtonClick;
-        protected virtual void OnRightButtonClick(EventArgs e)
+        protected virtual void OnRightButtonClick(EventArgs e = null)
         {
             EventHandler handler = RightButtonClick;
             handler?.Invoke(this, e);

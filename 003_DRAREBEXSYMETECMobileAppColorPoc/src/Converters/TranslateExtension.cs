@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.WhiteLabelingConfig;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -85,5 +85,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters
 			string val = resmgr.Value.GetString(key, CultureInfo.CurrentCulture);
 			return val == null ? string.Empty : val;
 		}
+	}
+
+	/// <summary>
+	/// Lets code translate a key as "key".GetValue().
+	/// </summary>
+	public static class TranslateStringExtensions
+	{
+		public static string GetValue(this string key) => TranslateExtension.GetValue(key);
 	}
 }

@@ -38,4 +38,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Extensions
 			}
 		}
 	}
+
+	/// <summary>
+	/// Lets code localize an image name as "name.png".GetImage().
+	/// </summary>
+	public static class LocalizedImageStringExtensions
+	{
+		public static string GetImage(this string key) => LocalizedImageSourceExtension.GetImage(key);
+	}
 }

@@ -4,7 +4,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System;
 using System.Web;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers

@@ -1,10 +1,8 @@
-using DRAREBEX.Mobile.FeatureToggling.Constants;
 using DRAREBEX.Mobile.FeatureToggling.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Modals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 

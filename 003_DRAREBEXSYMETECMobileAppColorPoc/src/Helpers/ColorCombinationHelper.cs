@@ -1,4 +1,4 @@
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using DRAREBEX.SYMETEC.MobileApp.Models.Helpers;
 using System.Collections.Generic;

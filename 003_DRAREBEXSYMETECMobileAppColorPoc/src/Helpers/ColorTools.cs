@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Classes;
 using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Constants;
 using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Helpers;
-using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
@@ -26,7 +25,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
         /// This copies Height*Width*4 bytes, so it assumes 4 bytes per pixel. RowBytes is passed
         /// along separately for readers of the buffer.
         /// </summary>
-        public static RawData GetRawImage(SKBitmap bitmap)
+        public static RawData GetRawImage(this SKBitmap bitmap)
         {
             var bitmapPointer = bitmap.GetPixels();
             var imageBuffer = new byte[bitmap.Height * bitmap.Width * 4];
@@ -174,7 +173,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             return whatTheUserSees;
         }
 
-        public static void MakeImage(SwipableColor color, int photoIndex)
+        public static void MakeImage(SwipableColor color, int photoIndex = 0)
         {
             if (photoIndex < Globals.DataStore.ImagesForRecoloring.Count)
             {
@@ -453,10 +452,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
 
         public static List<CloseViewColor> GetCloseColors(SKColor targetColor, int maxColors = 6, double minDeltaE = 0)
         {
-            // The screen colour is converted RGB to XYZ to LAB under D65_20 so it can be compared
+            // The screen colour is converted RGB to XYZ to LAB under D65_2Degrees so it can be compared
             // by CIE2000 delta against catalogue LAB values.
             var xyzTarget = ColorMathHelpers.RGBtoXYZ(targetColor.Red, targetColor.Green, targetColor.Blue);
-            var labTarget = ColorMathHelpers.XYZtoLAB(xyzTarget, ColorMathConstants.IlluminantAndObserver.D65_20);
+            var labTarget = ColorMathHelpers.XYZtoLAB(xyzTarget, ColorMathConstants.IlluminantAndObserver.D65_2Degrees);
 
             return GetCloseColors(labTarget, maxColors, minDeltaE);
         }
@@ -477,7 +476,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
         public static Tuple<ViewColor, double> GetDRAREBEXColorMatchForPixelColor(SKColor targetColor)
         {
             var xyzTarget = ColorMathHelpers.RGBtoXYZ(targetColor.Red, targetColor.Green, targetColor.Blue);
-            var labTarget = ColorMathHelpers.XYZtoLAB(xyzTarget, ColorMathConstants.IlluminantAndObserver.D65_20);
+            var labTarget = ColorMathHelpers.XYZtoLAB(xyzTarget, ColorMathConstants.IlluminantAndObserver.D65_2Degrees);
             var closeColors = GetCloseColors(labTarget, 1);
             var firstReadingColor = closeColors.First();
 

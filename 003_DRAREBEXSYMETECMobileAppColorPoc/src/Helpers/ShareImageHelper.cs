@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using Xamarin.Forms;
 using DRAREBEX.SYMETEC.ColorIT.ColorSpaces;
-using DRAREBEX.SYMETEC.MobileApp.BrandModel;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;

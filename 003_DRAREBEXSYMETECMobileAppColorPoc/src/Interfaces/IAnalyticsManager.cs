@@ -17,7 +17,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces
         /// eventId is normally one of the AnalyticsConstants names; parameters carry the constant
         /// values.
         /// </summary>
-        void SendEvent(string eventId, List<string> parameters);
+        void SendEvent(string eventId, List<string> parameters = null);
 
         void EnableAnalyticsManager(bool isEnabled);
 

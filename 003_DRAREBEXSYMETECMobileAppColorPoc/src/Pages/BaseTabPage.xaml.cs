@@ -1,5 +1,4 @@
 using DRAREBEX.Mobile.FeatureToggling.Interfaces;
-using DRAREBEX.SYMETEC.ColorIT.ColorSpaces.Class;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;

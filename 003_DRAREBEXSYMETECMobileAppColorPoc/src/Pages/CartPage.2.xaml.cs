@@ -3,13 +3,14 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
 using Plugin.Badge.Abstractions;
 using Primer.Xamarin.Components;
-using Primer.Xamarin.Extensions;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.PancakeView;
 using Xamarin.Forms.Xaml;
 using PrimerButton = Primer.Xamarin.Components.Button;
+using ButtonEnums = Primer.Xamarin.Components.ButtonEnums;
+using HeadingEnums = Primer.Xamarin.Components.HeadingEnums;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
 {
@@ -271,6 +272,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
 
             Content = rootGrid;
         }
+
+        /// <summary>
+        /// Item template of the colours list: the cart card and its divider.
+        /// </summary>
+        private object LoadColorItemTemplate() => new fv { root = this }.LoadDataTemplate();
 
         private static Label CreateStyledLabel(string styleKey, string textKey, string textColorKey)
         {

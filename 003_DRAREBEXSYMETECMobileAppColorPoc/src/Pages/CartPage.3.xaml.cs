@@ -4,10 +4,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages {
     
     
     [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Pages\\CartPage.xaml")]
-    public partial class CartPage : global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.BasePage {
+    public partial class CartPage : global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.BasePage {
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.BasePage CartColorsView;
+        private global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.BasePage CartColorsView;
 
         /// <summary>
         /// Inflates the page's XAML first; the named lookup below only finds elements after loading
@@ -16,7 +16,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages {
         private void __InitComponentRuntime() {
             global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(CartPage));
             // Returns null if no element is named "CartColorsView" in this page's name scope.
-            CartColorsView = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.BasePage>(this, "CartColorsView");
+            CartColorsView = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.BasePage>(this, "CartColorsView");
         }
 
         /// <summary>

@@ -1,27 +1,16 @@
 using DRAREBEX.Mobile.FeatureToggling;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Configurations;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Shared;
 using Primer.Xamarin.Components;
-using Telerik.XamarinForms.DataVisualization.Common.Model.Properties;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HomePage : BasePage
     {
         private const string CardBackgroundKey = "app-homepage-style-card-background";
-
-        public HomePage()
-        {            
-            InitializeComponent();
-            // Set in code after InitializeComponent so it replaces any template declared in XAML.
-            trends.ItemTemplate = CreateTrendTemplate();
-        }
 
         private DataTemplate CreateTrendTemplate()
         {
@@ -36,7 +25,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
                 card.HeightRequest = 160d;
                 card.SetBinding(ContentCard.ImageSourceProperty, "ImageFileName");
                 card.SetValue(ContentCard.ShowImageProperty, true);
-                card.SetValue(ContentCard.SizeProperty, ContentCardEnums.Size.Medium);
+                card.SetValue(ContentCard.SizeProperty, Primer.Xamarin.Components.ContentCardEnums.Size.Medium);
                 card.WidthRequest = 200d;
 
                 // The 16 left padding spaces the cards apart along the scrolling collection.

@@ -1,3 +1,4 @@
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
 using Xamarin.Forms;
 
@@ -8,6 +9,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
         public HomePage()
         {
             InitializeComponent();
+
+            // The trends field is the CollectionView named in the XAML and is only assigned by
+            // InitializeComponent, so these lines must stay after that call.
+            trends.StyleId = AppConstants.AppTrends;
+            trends.ItemTemplate = CreateTrendTemplate();
 
             // Set after InitializeComponent so XAML bindings resolve against this view model.
             BindingContext = new HomeViewModel();

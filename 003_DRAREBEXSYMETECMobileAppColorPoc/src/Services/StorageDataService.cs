@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Services.StorageDataService))]
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Services
 {
     public class StorageDataService : Services.IStorageDataService

@@ -39,7 +39,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 
             SetButtonEnabled();
 
-            Globals.DataStore.UserInfo.CurrentQuizState = Models.Classes.User.QuizState.ChooseColorFamilies;
+            Globals.DataStore.UserInfo.CurrentQuizState = global::DRAREBEX.SYMETEC.MobileApp.Models.Classes.User.QuizState.ChooseColorFamilies;
         }
 
         public Command SelectionChanged

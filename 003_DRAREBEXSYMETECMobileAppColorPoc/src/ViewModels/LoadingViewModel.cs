@@ -14,7 +14,6 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.Welcome;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Services;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Base;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.WhiteLabelingConfig;
 using Plugin.StoreReview;
@@ -25,7 +24,7 @@ using FeaturesLoader = DRAREBEX.Mobile.FeatureToggling.Implementation.FeaturesLo
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 {
-    public class LoadingViewModel : SYMETEC.MobileApp.ColorPoc.ViewModels.Base.ViewModelBase
+    public class LoadingViewModel : ViewModelBase
     {
         public enum CarouselStep : int
         {
@@ -409,6 +408,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 
         void LoadFindPaintersData()
         {
+            Globals.DataStore.FindPainters = Globals.DataStore.FileSync.GetPainters();
             LoadingProgress = 0.13;
             ErrorMessage = string.Empty;
             LoadColors();
@@ -719,7 +719,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
                     // The carousel text is set for the current position before the carousel shows.
                     // Otherwise the first card would open with empty text.
                     UpdateCarouselText();
-                    PushModal(new CarouselPage { BindingContext = this });
+                    PushModal(new Pages.Welcome.CarouselPage { BindingContext = this });
                 }
                 else
                 {

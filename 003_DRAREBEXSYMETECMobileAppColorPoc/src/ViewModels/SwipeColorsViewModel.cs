@@ -18,7 +18,7 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
+using static DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
 using ColorFamily = DRAREBEX.SYMETEC.MobileApp.Models.Classes.ColorFamily;
 using Color = DRAREBEX.SYMETEC.MobileApp.Models.Classes.Color;
 

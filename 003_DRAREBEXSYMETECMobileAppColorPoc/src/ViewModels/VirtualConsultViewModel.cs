@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Input;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Components.Searches.HSL;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Modals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult;
@@ -9,8 +8,7 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Events;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Extensions;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces.HSL;
-using DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
+using static DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 

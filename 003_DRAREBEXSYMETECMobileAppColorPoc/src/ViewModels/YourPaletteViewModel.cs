@@ -10,7 +10,7 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
+using static DRAREBEX.SYMETEC.MobileApp.Models.Classes.User;
 using Xamarin.Forms;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels

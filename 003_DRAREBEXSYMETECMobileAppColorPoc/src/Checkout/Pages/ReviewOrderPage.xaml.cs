@@ -1,4 +1,3 @@
-using Primer.Xamarin.Extensions;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Checkout.ViewModels;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Cards;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids;

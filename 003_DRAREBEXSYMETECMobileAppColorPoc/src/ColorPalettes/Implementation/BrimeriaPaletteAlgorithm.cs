@@ -1,4 +1,4 @@
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ColorPalettes.Model;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Buttons
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class CircularButton : Button
+    public partial class CircularButton : Xamarin.Forms.Button
     {
         #region Properties
 
@@ -14,7 +14,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Buttons
         /// Registered on Button, not CircularButton; the 80 default never raises the changed
         /// handler, so size stays unset until Diameter is assigned.
         /// </summary>
-        public static BindableProperty DiameterProperty = BindableProperty.Create(nameof(Diameter), typeof(double), typeof(Button), 80.00, BindingMode.TwoWay, propertyChanged: HandleDiameterPropertyChanged);
+        public static BindableProperty DiameterProperty = BindableProperty.Create(nameof(Diameter), typeof(double), typeof(Xamarin.Forms.Button), 80.00, BindingMode.TwoWay, propertyChanged: HandleDiameterPropertyChanged);
 
         public double Diameter
         {
@@ -31,7 +31,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Buttons
 
         private static void HandleDiameterPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            var button = (bindable as Button);
+            var button = (bindable as Xamarin.Forms.Button);
             if (button != null)
             {
                 button.HeightRequest = (double)newValue;

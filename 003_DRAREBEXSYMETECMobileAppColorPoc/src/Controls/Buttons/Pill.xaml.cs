@@ -272,7 +272,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Buttons
         /// like an ordinary layout padding. The Frame keeps its own padding until a value is set.
         /// </summary>
         public static BindableProperty FramePaddingProperty =
-           BindableProperty.Create("FramePadding", typeof(Thickness), typeof(ContentView), Layout.PaddingProperty.DefaultValue, BindingMode.OneWay, null, HandleFramePaddingPropertyChanged);
+           BindableProperty.Create("FramePadding", typeof(Thickness), typeof(ContentView), Xamarin.Forms.Layout.PaddingProperty.DefaultValue, BindingMode.OneWay, null, HandleFramePaddingPropertyChanged);
 
         public Thickness FramePadding
         {

@@ -1,8 +1,6 @@
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Cards
 {
     using DRAREBEX.SYMETEC.MobileApp.Models;
-    using DRAREBEX.SYMETEC.MobileApp.BrandFiles.Models;
-    using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Services.SavedProjects;
     using Xamarin.Forms;
 
     public partial class ProjectCard : Primer.Xamarin.Components.BoxButton

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorFamilies
 {
-    [XamlFilePath("Pages\\ColorFamilies\\ColorFamilyListPage.xaml")]
     public partial class ColorFamilyListPage : BasePage
     {
         public ColorFamilyListPage(string title, List<int> ColorIDs, string type)

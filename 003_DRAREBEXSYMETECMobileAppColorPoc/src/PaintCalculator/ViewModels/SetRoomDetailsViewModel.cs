@@ -47,7 +47,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.PaintCalculator.ViewModels
                         HideIcon = true
                     };
 
-                    NavigationHelper.DisplayToast(toast, Direction.Top, swipeable: true, 5000);
+                    NavigationHelper.DisplayToast(toast, Direction.Top, isAutodismiss: true, 5000);
                 }
                 else
                 {

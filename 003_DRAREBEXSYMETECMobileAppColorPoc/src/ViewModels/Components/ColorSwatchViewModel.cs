@@ -5,6 +5,7 @@ using System.Linq;
 using Xamarin.Forms;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;
 using Primer.Xamarin.Components;
+using ColorSwatchEnums = Primer.Xamarin.Components.ColorSwatchEnums;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorDetails;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
 using Primer.Xamarin.Components;
+using ColorSwatchEnums = Primer.Xamarin.Components.ColorSwatchEnums;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;

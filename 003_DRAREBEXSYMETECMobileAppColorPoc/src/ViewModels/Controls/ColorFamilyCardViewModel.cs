@@ -10,6 +10,8 @@ using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using Primer.Xamarin.Constants;
 using Primer.Xamarin.Helpers;
 using Xamarin.Forms;
+using AppConstants = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants.AppConstants;
+using Color = Xamarin.Forms.Color;
 
 
 

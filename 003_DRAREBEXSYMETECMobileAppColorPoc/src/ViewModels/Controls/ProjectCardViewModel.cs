@@ -3,6 +3,8 @@ using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using Primer.Xamarin.Constants;
 using Primer.Xamarin.Helpers;
 using Xamarin.Forms;
+using AppConstants = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants.AppConstants;
+using Color = Xamarin.Forms.Color;
 using Xamarin.Forms.PancakeView;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls

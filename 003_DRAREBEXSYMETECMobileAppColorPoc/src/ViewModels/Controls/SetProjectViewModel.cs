@@ -1,4 +1,4 @@
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;

@@ -1,4 +1,4 @@
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models;
@@ -8,6 +8,7 @@ using Primer.Xamarin.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls
 {

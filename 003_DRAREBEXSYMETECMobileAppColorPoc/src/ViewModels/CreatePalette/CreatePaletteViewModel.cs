@@ -5,7 +5,6 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Views.Modals;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using SkiaSharp;
 using System;
@@ -184,7 +183,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.CreatePalette
                 var suggestedColors = ColorCombinationHelper.GetSuggestedColors(PrimaryPaletteVM.SelectedColorSwatch.ViewColor.ColorID).ToList();
                 // Copy of the suggestions with the primary colour appended, so the primary tab
                 // lists its own colour too. The secondary tab uses suggestedColors without it.
-                var withPrimaryColor = new List<Models.Classes.Color>(suggestedColors);
+                var withPrimaryColor = new List<global::DRAREBEX.SYMETEC.MobileApp.Models.Classes.Color>(suggestedColors);
                 var primary = Globals.DataStore.AllColors.FirstOrDefault(c => c.ColorID == PrimaryPaletteVM.SelectedColorSwatch.ViewColor.ColorID);
                 withPrimaryColor.Add(primary);
                 if (isFirstTimeSetup)
@@ -208,7 +207,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.CreatePalette
             ImageSource = ColorTools.MakeSingleImage(GetSwatchColorForRoom(0), _ImageSubFolder, _ImageIndex, GetSwatchColorForRoom(1), GetSwatchColorForRoom(2));
         }
 
-        Models.Classes.Color GetSwatchColorForRoom(int index)
+        global::DRAREBEX.SYMETEC.MobileApp.Models.Classes.Color GetSwatchColorForRoom(int index)
         {
             var setPaletteVM = PaletteColors.ElementAtOrDefault(index);
             if (setPaletteVM != null)

@@ -1,7 +1,5 @@
 using DRAREBEX.SYMETEC.MobileApp.BrandFiles;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
-using DRAREBEX.SYMETEC.MobileApp.Popups;
-using Primer.Xamarin.Commands;
 using Primer.Xamarin.Helpers;
 using System;
 using System.Collections.ObjectModel;
@@ -16,12 +14,12 @@ using Primer.Xamarin.Constants;
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
 {
     [SuppressMessage("Style", "IDE0052", Justification = "OnDisplayChanged Must Take PropertyChangedEventArgs e")]
-    public partial class ColorFamiliesGridView : ContentView
+    public partial class SubColorFamilyGridView : ContentView
     {
         private Directions _Direction = Directions.ByRow;
         private string _NoItemsMessage = string.Empty;
 
-        public ColorFamiliesGridView()
+        public SubColorFamilyGridView()
         {
             InitializeComponent();
         }
@@ -54,8 +52,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
             ByColumn = 2
         }
 
-        public static readonly BindableProperty ColorFamiliesProperty = BindableProperty.Create("ObservableCollection", typeof(ObservableCollection<ColorFamily>), typeof(StackLayout), defaultValue: null, BindingMode.OneWay, null, null, null, null, null);
-        public ObservableCollection<ColorFamily> ColorFamilies { get => (ObservableCollection<ColorFamily>)GetValue(ColorFamiliesProperty); set => SetValue(ColorFamiliesProperty, value); }
+        public static readonly BindableProperty ColorSubFamiliesProperty = BindableProperty.Create("ObservableCollection", typeof(ObservableCollection<ColorFamilyLite>), typeof(StackLayout), defaultValue: null, BindingMode.OneWay, null, null, null, null, null);
+        public ObservableCollection<ColorFamilyLite> ColorSubFamilies { get => (ObservableCollection<ColorFamilyLite>)GetValue(ColorSubFamiliesProperty); set => SetValue(ColorSubFamiliesProperty, value); }
         public static readonly BindableProperty IsSelectableProperty = BindableProperty.Create(nameof(IsSelectable), typeof(bool), typeof(ColorFamilyCard), defaultValue: false, BindingMode.OneWay, null, null, null, null, null);
         public bool IsSelectable { get => (bool)GetValue(IsSelectableProperty); set => SetValue(IsSelectableProperty, value); }
         /// <summary>
@@ -64,7 +62,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
         /// </summary>
         private void Colors_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            OnDisplayChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(ColorFamilies)));
+            OnDisplayChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(ColorSubFamilies)));
         }
 
         protected override void OnPropertyChanged(string propertyName = null)
@@ -73,9 +71,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
 
             // Assigning a new collection rebuilds the grid. Changes to an existing collection's
             // items do not reach this path.
-            if (propertyName == ColorFamiliesProperty.PropertyName)
+            if (propertyName == ColorSubFamiliesProperty.PropertyName)
             {
-                OnDisplayChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(ColorFamilies)));
+                OnDisplayChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(ColorSubFamilies)));
             }
         }
 
@@ -92,11 +90,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
             #endregion
 
             #region Populate the Grid
-            // When ColorFamilies is null the grid stays empty and no message is shown. The message
+            // When ColorSubFamilies is null the grid stays empty and no message is shown. The message
             // only appears for a list that exists but is empty.
-            if (ColorFamilies != null)
+            if (ColorSubFamilies != null)
             {
-                if (ColorFamilies.Count > 0)
+                if (ColorSubFamilies.Count > 0)
                 {
                     // All grids will have 3 columns
                     DisplayGrid.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Star });
@@ -107,10 +105,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
                     int IndexRow = 0;
 
                     // Determine the rows needed
-                    int Rows = (int)((double)ColorFamilies.Count / 3d);
+                    int Rows = (int)((double)ColorSubFamilies.Count / 3d);
                     // Rounds the row count up so that a partial last row still gets a definition.
                     // 7 families give 2 from the division, and the remainder bumps it to 3.
-                    if (ColorFamilies.Count % 3 > 0)
+                    if (ColorSubFamilies.Count % 3 > 0)
                         Rows++;
 
                     // Each row gets an equal star weight of 100/Rows, so all rows share the height
@@ -125,11 +123,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
                     }
 
                     // Create the cards
-                    foreach (ColorFamily cf in ColorFamilies)
+                    foreach (ColorFamilyLite cf in ColorSubFamilies)
                     {
                         // Each card reads IsSelectable at the moment it is created. Changing
                         // IsSelectable later does not rebuild the grid through OnPropertyChanged.
-                        var CFC = new ColorFamilyCard(cf, IsSelectable);
+                        var CFC = new SubColorFamilyCard(cf, IsSelectable);
 
                         DisplayGrid.Children.Add(CFC, IndexColumn, IndexRow);
 

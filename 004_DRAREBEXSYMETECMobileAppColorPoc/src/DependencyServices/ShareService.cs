@@ -4,6 +4,7 @@ using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using Java.IO;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.DependencyServices;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.DependencyServices;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using SkiaSharp;

@@ -5,6 +5,8 @@ using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms.Platform.Android;
 using FormsButtonShadowEffect = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Effects.ButtonShadowEffect;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects.ButtonShadowEffect), "ButtonShadowEffect")]
+
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects
 {
     /// <summary>

@@ -4,6 +4,9 @@ using Android.Views;
 using Google.Android.Material.BottomNavigation;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("DRAREBEX")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects.NoShiftEffect), "NoShiftEffect")]
+
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects
 {
     public class NoShiftEffect : PlatformEffect

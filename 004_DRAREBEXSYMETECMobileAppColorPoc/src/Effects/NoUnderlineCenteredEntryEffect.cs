@@ -2,6 +2,8 @@ using Android.Content.Res;
 using Android.Graphics;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects.NoUnderlineCenteredEntryEffect), "NoUnderlineCenteredEntryEffect")]
+
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Effects
 {
     public class NoUnderlineCenteredEntryEffect : PlatformEffect

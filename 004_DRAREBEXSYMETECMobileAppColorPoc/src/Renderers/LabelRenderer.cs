@@ -15,7 +15,7 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 
-[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(LabelRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers.LabelRenderer))]
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers
 {
     /// <summary>

@@ -1,0 +1,606 @@
+// Stand-in for the phone: starts the Android head as Android does (the [Application] class, then the MainLauncher
+// activity, whose StartActivity starts MainActivity), stands in for the screen (each time the shown page changes it
+// prints the page's type and title and the texts of its visible labels, buttons and entries) and for the touch
+// (tap, type, back), and lets the main loop, timers and worker threads run (wait).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Android.App;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Application = Xamarin.Forms.Application;
+
+namespace Device
+{
+	public class Phone
+	{
+		readonly TextWriter _output;
+		readonly StringBuilder _printed = new StringBuilder();
+		readonly ConditionalWeakTable<Element, ItemViews> _itemViews = new ConditionalWeakTable<Element, ItemViews>();
+		Page _printedPage;
+		bool _everShown;
+
+		public Phone(TextWriter output)
+		{
+			_output = output ?? TextWriter.Null;
+		}
+
+		/// <summary>How long the main loop must stay idle (and the screen unchanged) for "wait" to end.</summary>
+		public TimeSpan Quiet { get; set; } = TimeSpan.FromSeconds(2);
+
+		/// <summary>The longest a "wait" lasts.</summary>
+		public TimeSpan MaxWait { get; set; } = TimeSpan.FromSeconds(120);
+
+		/// <summary>Exceptions that came out of main-thread work (on a phone they would end the app).</summary>
+		public List<Exception> Errors { get; } = new List<Exception>();
+
+		/// <summary>The page on screen: the top popup, else the top modal, else the current page of the main page.</summary>
+		public Page CurrentPage => Platform.Current?.ShownPage;
+
+		/// <summary>The current page as printed.</summary>
+		public string Screen => CurrentPage == null ? "" : string.Join(Environment.NewLine, ScreenLines(CurrentPage));
+
+		/// <summary>Starts the app: the [Application] class of the app (OnCreate), then its MainLauncher activity;
+		/// then runs the main loop until the screen is quiet. Returns what it printed.</summary>
+		public string Start()
+		{
+			_printed.Clear();
+			Reset();
+			var app = typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.MainApplication).Assembly;
+			Firebase.Analytics.FirebaseAnalytics.Output = new PrintWriter(this);
+			ActivityThread.IntentSent += OnIntentSent;
+			ActivityThread.BindApplication(app);
+			ActivityThread.LaunchMainActivity(app);
+			Pump(Quiet, MaxWait);
+			return Flush();
+		}
+
+		/// <summary>Runs one input line: tap TEXT, type PLACEHOLDER TEXT, back, wait. Returns what it printed.</summary>
+		public string Do(string line)
+		{
+			_printed.Clear();
+			line = (line ?? "").Trim();
+			var space = line.IndexOf(' ');
+			var command = (space < 0 ? line : line.Substring(0, space)).ToLowerInvariant();
+			var argument = space < 0 ? "" : line.Substring(space + 1).Trim();
+			try
+			{
+				switch (command)
+				{
+					case "":
+						break;
+					case "tap":
+						Tap(argument);
+						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						break;
+					case "type":
+						Type(argument);
+						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						break;
+					case "back":
+						Back();
+						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						break;
+					case "wait":
+						Pump(Quiet, MaxWait);
+						break;
+					default:
+						Print("!! unknown command: " + line + " (tap TEXT, type PLACEHOLDER TEXT, back, wait)");
+						break;
+				}
+			}
+			catch (Exception e)
+			{
+				Crash(e);
+				Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+			}
+			return Flush();
+		}
+
+		#region Start and reset
+
+		void Reset()
+		{
+			ActivityThread.IntentSent -= OnIntentSent;
+			if (ActivityThread.Application != null)
+				ActivityThread.Reset();
+			while (PopupNavigation.Instance.PopupStack.Count > 0)
+				PopupNavigation.Instance.RemovePageAsync(PopupNavigation.Instance.PopupStack[PopupNavigation.Instance.PopupStack.Count - 1]);
+			MainLoop.Clear();
+			lock (Firebase.Analytics.FirebaseAnalytics.Events)
+				Firebase.Analytics.FirebaseAnalytics.Events.Clear();
+			_printedPage = null;
+			_everShown = false;
+		}
+
+		void OnIntentSent(object sender, Android.Content.Intent intent) => Print("intent: " + intent);
+
+		#endregion
+
+		#region Main loop
+
+		/// <summary>Runs main-thread work until nothing ran and the shown page stayed for <paramref name="quiet"/>, or until <paramref name="max"/>.</summary>
+		void Pump(TimeSpan quiet, TimeSpan max)
+		{
+			var total = Stopwatch.StartNew();
+			var idle = Stopwatch.StartNew();
+			while (true)
+			{
+				int ran;
+				try
+				{
+					ran = MainLoop.RunPending();
+				}
+				catch (Exception e)
+				{
+					Crash(e);
+					ran = 1;
+				}
+				Platform.Current?.Refresh();
+				if (ShowScreen())
+					ran++;
+				if (ran > 0)
+					idle.Restart();
+				if (idle.Elapsed >= quiet || total.Elapsed >= max)
+					return;
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		void Crash(Exception e)
+		{
+			if (e is TargetInvocationException && e.InnerException != null)
+				e = e.InnerException;
+			Errors.Add(e);
+			Print("!! " + e.GetType().Name + ": " + e.Message);
+			var frame = e.StackTrace?.Split('\n').FirstOrDefault()?.Trim();
+			if (frame != null)
+				Print("!!   " + frame);
+		}
+
+		#endregion
+
+		#region Screen
+
+		/// <summary>Prints the shown page when it is another one than last printed; returns whether it printed.</summary>
+		bool ShowScreen()
+		{
+			var page = CurrentPage;
+			if (page == _printedPage)
+				return false;
+			_printedPage = page;
+			if (page == null)
+			{
+				if (_everShown)
+					Print("== (closed)");
+				return true;
+			}
+			_everShown = true;
+			foreach (var line in ScreenLines(page))
+				Print(line);
+			return true;
+		}
+
+		IEnumerable<string> ScreenLines(Page page)
+		{
+			yield return ("== " + page.GetType().Name + " " + page.Title).TrimEnd();
+			foreach (var element in Visible(page))
+			{
+				var text = ShownText(element);
+				if (!string.IsNullOrWhiteSpace(text))
+					yield return text;
+			}
+		}
+
+		static string OneLine(string text) => text?.Replace("\r", "").Replace('\n', ' ').Trim();
+
+		static string LabelText(Label label)
+		{
+			if (!string.IsNullOrEmpty(label.Text))
+				return label.Text;
+			return label.FormattedText == null ? null : string.Concat(label.FormattedText.Spans.Select(s => s.Text));
+		}
+
+		/// <summary>An element's line on screen: a label's text, a button as [text], an input as &lt;placeholder&gt; text.</summary>
+		static string ShownText(Element element)
+		{
+			switch (element)
+			{
+				case Label label:
+					return OneLine(LabelText(label));
+				case Button button:
+					return string.IsNullOrWhiteSpace(button.Text) ? null : "[" + OneLine(button.Text) + "]";
+				case Entry entry:
+					return InputLine(entry.Placeholder, entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? new string('*', entry.Text.Length) : entry.Text);
+				case Editor editor:
+					return InputLine(editor.Placeholder, editor.Text);
+				case SearchBar searchBar:
+					return InputLine(searchBar.Placeholder, searchBar.Text);
+				default:
+					return null;
+			}
+		}
+
+		static string InputLine(string placeholder, string text)
+		{
+			var line = "<" + OneLine(placeholder) + ">";
+			if (!string.IsNullOrEmpty(text))
+				line += " " + OneLine(text);
+			return line;
+		}
+
+		/// <summary>The visible elements of a page in tree order (visible = IsVisible along the path), with the
+		/// item views of collection views made from their templates.</summary>
+		IEnumerable<Element> Visible(Element root)
+		{
+			if (root is VisualElement visual && !visual.IsVisible)
+				yield break;
+			yield return root;
+			foreach (var child in Children(root))
+				foreach (var element in Visible(child))
+					yield return element;
+		}
+
+		IEnumerable<Element> Children(Element element)
+		{
+			if (IsItemsHost(element))
+				return ItemsOf(element).Select(i => (Element)i.View);
+			if (element is Page page && !(page is ContentPage))
+				return Enumerable.Empty<Element>();
+			return ((IElementController)element).LogicalChildren.ToList();
+		}
+
+		#endregion
+
+		#region Item views
+
+		class ItemViews
+		{
+			public List<object> Items = new List<object>();
+			public List<(object Item, View View)> Views = new List<(object, View)>();
+			public object Empty;
+		}
+
+		/// <summary>A view that shows items through a template and has no renderer here to make them.</summary>
+		static bool IsItemsHost(Element element)
+		{
+			if (element is ItemsView || element is ListView)
+				return true;
+			if (element is Layout || element is ContentView || element is Page)
+				return false;
+			var type = element.GetType();
+			return typeof(IEnumerable).IsAssignableFrom(type.GetProperty("ItemsSource")?.PropertyType ?? typeof(object))
+				&& typeof(DataTemplate).IsAssignableFrom(type.GetProperty("ItemTemplate")?.PropertyType ?? typeof(object));
+		}
+
+		/// <summary>The item views of an items host: one per item (only the current one of a carousel), kept while the items stay.</summary>
+		List<(object Item, View View)> ItemsOf(Element host)
+		{
+			var type = host.GetType();
+			var source = type.GetProperty("ItemsSource")?.GetValue(host) as IEnumerable;
+			var items = source?.Cast<object>().ToList() ?? new List<object>();
+			if (host is Xamarin.Forms.CarouselView carousel)
+				items = carousel.Position >= 0 && carousel.Position < items.Count ? new List<object> { items[carousel.Position] } : new List<object>();
+			var cache = _itemViews.GetValue(host, h => new ItemViews());
+			if (!cache.Items.SequenceEqual(items))
+			{
+				var old = cache.Views;
+				cache.Items = items;
+				cache.Views = items.Select(item => old.FirstOrDefault(o => ReferenceEquals(o.Item, item)) is var kept && kept.View != null ? kept : (item, MakeItemView(host, item))).Where(v => v.Item2 != null).ToList();
+			}
+			if (items.Count == 0 && host is ItemsView itemsView && itemsView.EmptyView != null)
+			{
+				if (!ReferenceEquals(cache.Empty, itemsView.EmptyView))
+					cache.Empty = itemsView.EmptyView;
+				if (itemsView.EmptyView is View emptyView)
+					return new List<(object, View)> { (null, emptyView) };
+				if (itemsView.EmptyView is string emptyText)
+					return new List<(object, View)> { (null, new Label { Text = emptyText }) };
+			}
+			return cache.Views;
+		}
+
+		static View MakeItemView(Element host, object item)
+		{
+			var template = host.GetType().GetProperty("ItemTemplate")?.GetValue(host) as DataTemplate;
+			if (template is DataTemplateSelector selector)
+				template = selector.SelectTemplate(item, host);
+			object content;
+			if (template == null)
+				content = new Label { Text = item?.ToString() };
+			else
+				content = template.CreateContent();
+			View view;
+			switch (content)
+			{
+				case View v:
+					view = v;
+					break;
+				case ViewCell viewCell:
+					view = viewCell.View;
+					viewCell.BindingContext = item;
+					viewCell.Parent = host;
+					break;
+				case TextCell textCell:
+					textCell.BindingContext = item;
+					textCell.Parent = host;
+					view = new StackLayout { Children = { new Label { Text = textCell.Text }, new Label { Text = textCell.Detail } } };
+					break;
+				default:
+					return null;
+			}
+			if (view == null)
+				return null;
+			view.BindingContext = item;
+			if (view.Parent == null)
+				view.Parent = host;
+			return view;
+		}
+
+		/// <summary>The items host an element's item view belongs to, and the item.</summary>
+		(Element Host, object Item) ItemOf(Element element)
+		{
+			for (var child = element; child?.Parent != null; child = child.Parent)
+				if (IsItemsHost(child.Parent) && _itemViews.TryGetValue(child.Parent, out var cache))
+				{
+					var found = cache.Views.FirstOrDefault(v => v.View == child);
+					if (found.View != null)
+						return (child.Parent, found.Item);
+				}
+			return (null, null);
+		}
+
+		#endregion
+
+		#region Touch
+
+		void Tap(string text)
+		{
+			var page = CurrentPage;
+			if (page == null || text.Length == 0)
+			{
+				Print("!! nothing to tap: " + text);
+				return;
+			}
+			var shown = Visible(page).ToList();
+			var matches = shown.Where(e => Contains(TouchText(e), text)).ToList();
+			// an exact match wins over a longer text that contains it
+			var ordered = matches.Where(e => string.Equals(TouchText(e)?.Trim(), text, StringComparison.OrdinalIgnoreCase)).Concat(matches).Distinct();
+			foreach (var element in ordered)
+			{
+				if (element is Button button)
+				{
+					if (!button.IsEnabled)
+						continue;
+					button.SendClicked();
+					return;
+				}
+				if (element is Label label && label.FormattedText != null)
+				{
+					var span = label.FormattedText.Spans.FirstOrDefault(s => Contains(s.Text, text) && s.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+					if (span != null)
+					{
+						foreach (var gesture in span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+							SendTapped(gesture, label);
+						return;
+					}
+				}
+				for (var target = element; target != null && target != page.Parent; target = target.Parent)
+				{
+					if (target is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+					{
+						if (!view.IsEnabled)
+							break;
+						foreach (var gesture in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+							SendTapped(gesture, view);
+						return;
+					}
+					if (target is Button targetButton && targetButton != element && targetButton.IsEnabled)
+					{
+						targetButton.SendClicked();
+						return;
+					}
+				}
+				var (host, item) = ItemOf(element);
+				if (host != null && Select(host, item))
+					return;
+			}
+			Print("!! nothing to tap: " + text);
+		}
+
+		static string TouchText(Element element)
+		{
+			switch (element)
+			{
+				case Label label:
+					return LabelText(label);
+				case Button button:
+					return button.Text;
+				default:
+					return null;
+			}
+		}
+
+		static bool Contains(string text, string part) => text != null && text.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+
+		static readonly MethodInfo s_sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+
+		static void SendTapped(TapGestureRecognizer gesture, View sender)
+		{
+			if (s_sendTapped != null)
+			{
+				s_sendTapped.Invoke(gesture, new object[] { sender });
+				return;
+			}
+			var parameter = gesture.CommandParameter;
+			if (gesture.Command != null && gesture.Command.CanExecute(parameter))
+				gesture.Command.Execute(parameter);
+		}
+
+		/// <summary>Selects a tapped item of a list or collection that has selection.</summary>
+		static bool Select(Element host, object item)
+		{
+			switch (host)
+			{
+				case SelectableItemsView selectable when selectable.SelectionMode == SelectionMode.Single:
+					selectable.SelectedItem = item;
+					return true;
+				case SelectableItemsView multi when multi.SelectionMode == SelectionMode.Multiple:
+					if (multi.SelectedItems.Contains(item))
+						multi.SelectedItems.Remove(item);
+					else
+						multi.SelectedItems.Add(item);
+					return true;
+				case ListView listView:
+					var items = listView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+					var index = items.IndexOf(item);
+					listView.NotifyRowTapped(index, null);
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		void Type(string argument)
+		{
+			var page = CurrentPage;
+			var inputs = page == null ? new List<Element>() : Visible(page).Where(e => e is Entry || e is Editor || e is SearchBar).ToList();
+			Element target = null;
+			string text = null;
+			if (argument.StartsWith("\"", StringComparison.Ordinal) && argument.IndexOf('"', 1) > 0)
+			{
+				var end = argument.IndexOf('"', 1);
+				var placeholder = argument.Substring(1, end - 1);
+				target = inputs.FirstOrDefault(i => Contains(Placeholder(i), placeholder));
+				text = argument.Substring(end + 1).Trim();
+			}
+			else
+			{
+				var words = argument.Split(' ');
+				for (int n = words.Length - 1; n >= 1 && target == null; n--)
+				{
+					var placeholder = string.Join(" ", words.Take(n));
+					target = inputs.FirstOrDefault(i => string.Equals(Placeholder(i), placeholder, StringComparison.OrdinalIgnoreCase))
+						?? inputs.FirstOrDefault(i => Contains(Placeholder(i), placeholder));
+					text = string.Join(" ", words.Skip(n));
+				}
+			}
+			if (target == null)
+			{
+				Print("!! no input with placeholder: " + argument);
+				return;
+			}
+			switch (target)
+			{
+				case Entry entry:
+					entry.Text = text;
+					if (entry.ReturnCommand != null || HasHandlers(entry, nameof(Entry.Completed)))
+						entry.SendCompleted();
+					break;
+				case Editor editor:
+					editor.Text = text;
+					if (HasHandlers(editor, nameof(Editor.Completed)))
+						editor.SendCompleted();
+					break;
+				case SearchBar searchBar:
+					searchBar.Text = text;
+					if (searchBar.SearchCommand != null || HasHandlers(searchBar, nameof(SearchBar.SearchButtonPressed)))
+						searchBar.OnSearchButtonPressed();
+					break;
+			}
+		}
+
+		static string Placeholder(Element input)
+		{
+			switch (input)
+			{
+				case Entry entry:
+					return entry.Placeholder;
+				case Editor editor:
+					return editor.Placeholder;
+				case SearchBar searchBar:
+					return searchBar.Placeholder;
+				default:
+					return null;
+			}
+		}
+
+		static bool HasHandlers(object target, string eventName)
+		{
+			for (var type = target.GetType(); type != null; type = type.BaseType)
+			{
+				var field = type.GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (field != null)
+					return field.GetValue(target) != null;
+			}
+			return false;
+		}
+
+		void Back()
+		{
+			var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
+			if (popup != null)
+			{
+				if (!popup.SendBackButtonPressed())
+					PopupNavigation.Instance.PopAsync();
+				return;
+			}
+			var activity = ActivityThread.ResumedActivity;
+			if (activity == null)
+			{
+				Print("!! the app is not running");
+				return;
+			}
+			activity.OnBackPressed();
+		}
+
+		#endregion
+
+		#region Output
+
+		void Print(string line)
+		{
+			lock (_printed)
+			{
+				_printed.AppendLine(line);
+				_output.WriteLine(line);
+				_output.Flush();
+			}
+		}
+
+		string Flush()
+		{
+			lock (_printed)
+			{
+				var text = _printed.ToString();
+				_printed.Clear();
+				return text;
+			}
+		}
+
+		/// <summary>Lines written by the app's stand-ins (analytics) go to the same output.</summary>
+		class PrintWriter : TextWriter
+		{
+			readonly Phone _phone;
+
+			public PrintWriter(Phone phone)
+			{
+				_phone = phone;
+			}
+
+			public override Encoding Encoding => Encoding.UTF8;
+
+			public override void WriteLine(string value) => _phone.Print(value);
+		}
+
+		#endregion
+	}
+}

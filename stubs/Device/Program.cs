@@ -1,0 +1,19 @@
+// The phone's program: starts the app, then runs each line of standard input (tap TEXT, type PLACEHOLDER TEXT,
+// back, wait) and exits at the end of input.
+using System;
+
+namespace Device
+{
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			var phone = new Phone(Console.Out);
+			phone.Start();
+			string line;
+			while ((line = Console.In.ReadLine()) != null)
+				phone.Do(line);
+			return 0;
+		}
+	}
+}

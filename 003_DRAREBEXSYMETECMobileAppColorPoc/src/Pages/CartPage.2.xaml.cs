@@ -32,7 +32,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
             }
             CartColorsView = this;
 
-            SetValue(TabBadge.BadgeColorProperty, (Color)FindStaticResource("app-badge-background-color"));
+            SetValue(TabBadge.BadgeColorProperty, Primer.Xamarin.Helpers.StyleHelper.TryGetColor("app-badge-background-color"));
             SetValue(Primer.Xamarin.Pages.BasePage.ShowLeftButtonProperty, false);
 
             var inverseConverter = new InverseBooleanConverter();
@@ -295,12 +295,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
         }
 
         /// <summary>
-        /// Looks in the page's own resources first, then falls back to the application dictionary;
-        /// the fallback indexer throws if neither holds the key.
+        /// Looks in the page's own resources first, then in the application dictionary and the
+        /// dictionaries merged into it; the indexer throws if neither holds the key.
         /// </summary>
         private object FindStaticResource(string key)
         {
-            if (Resources.TryGetValue(key, out var value))
+            if (Resources.TryGetValue(key, out var value) || Application.Current.Resources.TryGetValue(key, out value))
             {
                 return value;
             }

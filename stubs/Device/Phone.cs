@@ -14,6 +14,8 @@ using System.Text;
 using Android.App;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
+using SkiaSharp;
+using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Application = Xamarin.Forms.Application;
@@ -54,6 +56,12 @@ namespace Device
 		{
 			_printed.Clear();
 			Reset();
+			// a new launch of the app, which Xamarin.Essentials' version tracking records
+			Xamarin.Essentials.VersionTracking.Track();
+			// a phone has its documents folder (Environment.SpecialFolder.MyDocuments is "" without it)
+			Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
+			// a new app process: its launch is recorded anew (a first launch ever, or a later one)
+			Xamarin.Essentials.VersionTracking.Track();
 			var app = typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.MainApplication).Assembly;
 			Firebase.Analytics.FirebaseAnalytics.Output = new PrintWriter(this);
 			ActivityThread.IntentSent += OnIntentSent;
@@ -63,7 +71,7 @@ namespace Device
 			return Flush();
 		}
 
-		/// <summary>Runs one input line: tap TEXT, type PLACEHOLDER TEXT, back, wait. Returns what it printed.</summary>
+		/// <summary>Runs one input line: tap TEXT, type PLACEHOLDER TEXT, touch X Y, swipe left|right, back, wait. Returns what it printed.</summary>
 		public string Do(string line)
 		{
 			_printed.Clear();
@@ -85,6 +93,14 @@ namespace Device
 						Type(argument);
 						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
 						break;
+					case "touch":
+						Touch(argument);
+						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						break;
+					case "swipe":
+						Swipe(argument);
+						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						break;
 					case "back":
 						Back();
 						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
@@ -93,7 +109,7 @@ namespace Device
 						Pump(Quiet, MaxWait);
 						break;
 					default:
-						Print("!! unknown command: " + line + " (tap TEXT, type PLACEHOLDER TEXT, back, wait)");
+						Print("!! unknown command: " + line + " (tap TEXT, type PLACEHOLDER TEXT, touch X Y, swipe left|right, back, wait)");
 						break;
 				}
 			}
@@ -192,6 +208,11 @@ namespace Device
 		IEnumerable<string> ScreenLines(Page page)
 		{
 			yield return ("== " + page.GetType().Name + " " + page.Title).TrimEnd();
+			// the bar of the tabbed page the page is shown in (tap one by its text)
+			var chain = Platform.Current?.PageChain() ?? new List<Page>();
+			if (chain.Contains(page))
+				foreach (var tabbed in chain.OfType<TabbedPage>())
+					yield return "tabs: " + string.Join(" ", tabbed.Children.Select(c => "(" + TabText(c) + ")"));
 			foreach (var element in Visible(page))
 			{
 				var text = ShownText(element);
@@ -224,10 +245,28 @@ namespace Device
 					return InputLine(editor.Placeholder, editor.Text);
 				case SearchBar searchBar:
 					return InputLine(searchBar.Placeholder, searchBar.Text);
+				case Picker picker:
+					return InputLine(picker.Title, picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
+				case Image image when PictureName(image) != null:
+					return "(" + PictureName(image) + ")";
 				default:
 					return null;
 			}
 		}
+
+		/// <summary>A picture that is itself the thing to tap (a tap-gesture view around it shows no text): its file name.</summary>
+		static string PictureName(Image image)
+		{
+			if (!(image.Source is FileImageSource file) || string.IsNullOrEmpty(file.File))
+				return null;
+			for (Element target = image; target != null && !(target is Page); target = target.Parent)
+				if (target is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+					return HasText(view) ? null : Path.GetFileNameWithoutExtension(file.File);
+			return null;
+		}
+
+		static bool HasText(Element element) => ((element is Label || element is Button ? TouchText(element) : null) ?? "").Any(char.IsLetterOrDigit)
+			|| ((IElementController)element).LogicalChildren.Any(HasText);
 
 		static string InputLine(string placeholder, string text)
 		{
@@ -251,6 +290,8 @@ namespace Device
 
 		IEnumerable<Element> Children(Element element)
 		{
+			if (element is StructuredItemsView structured)
+				return HeaderOrFooter(structured, structured.Header).Concat(ItemsOf(element).Select(i => (Element)i.View)).Concat(HeaderOrFooter(structured, structured.Footer));
 			if (IsItemsHost(element))
 				return ItemsOf(element).Select(i => (Element)i.View);
 			if (element is Page page && !(page is ContentPage))
@@ -261,6 +302,16 @@ namespace Device
 		#endregion
 
 		#region Item views
+
+		/// <summary>A header or footer view of a collection view, parented to it as a renderer does (so it binds to its context).</summary>
+		static IEnumerable<Element> HeaderOrFooter(StructuredItemsView host, object view)
+		{
+			if (!(view is View shown))
+				return Enumerable.Empty<Element>();
+			if (shown.Parent != host)
+				host.AddLogicalChild(shown);
+			return new[] { shown };
+		}
 
 		class ItemViews
 		{
@@ -413,8 +464,28 @@ namespace Device
 				if (host != null && Select(host, item))
 					return;
 			}
+			if (TapTab(text))
+				return;
 			Print("!! nothing to tap: " + text);
 		}
+
+		/// <summary>Selects the tab of a tabbed page on screen whose tab text contains TEXT.</summary>
+		static bool TapTab(string text)
+		{
+			foreach (var tabbed in (Platform.Current?.PageChain() ?? new List<Page>()).OfType<TabbedPage>().Reverse())
+			{
+				var tab = tabbed.Children.FirstOrDefault(c => Contains(TabText(c), text));
+				if (tab != null)
+				{
+					tabbed.CurrentPage = tab;
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>A tab's text on the bar: its title, or on an unlabeled bar its icon's file name.</summary>
+		static string TabText(Page tab) => !string.IsNullOrEmpty(tab.Title) ? tab.Title : Path.GetFileNameWithoutExtension((tab.IconImageSource as FileImageSource)?.File);
 
 		static string TouchText(Element element)
 		{
@@ -424,6 +495,8 @@ namespace Device
 					return LabelText(label);
 				case Button button:
 					return button.Text;
+				case Image image:
+					return PictureName(image);
 				default:
 					return null;
 			}
@@ -472,14 +545,24 @@ namespace Device
 		void Type(string argument)
 		{
 			var page = CurrentPage;
-			var inputs = page == null ? new List<Element>() : Visible(page).Where(e => e is Entry || e is Editor || e is SearchBar).ToList();
+			var inputs = page == null ? new List<Element>() : Visible(page).Where(e => e is Entry || e is Editor || e is SearchBar || e is Picker).ToList();
+			// an input without a placeholder goes by the label shown last before it (a form field's label)
+			var names = new Dictionary<Element, string>();
+			string shownLabel = null;
+			foreach (var element in page == null ? Enumerable.Empty<Element>() : Visible(page))
+			{
+				if (element is Label label && (LabelText(label) ?? "").Any(char.IsLetterOrDigit))
+					shownLabel = LabelText(label);
+				else if (inputs.Contains(element))
+					names[element] = string.IsNullOrEmpty(Placeholder(element)) ? shownLabel : Placeholder(element);
+			}
 			Element target = null;
 			string text = null;
 			if (argument.StartsWith("\"", StringComparison.Ordinal) && argument.IndexOf('"', 1) > 0)
 			{
 				var end = argument.IndexOf('"', 1);
 				var placeholder = argument.Substring(1, end - 1);
-				target = inputs.FirstOrDefault(i => Contains(Placeholder(i), placeholder));
+				target = inputs.FirstOrDefault(i => Contains(names[i], placeholder));
 				text = argument.Substring(end + 1).Trim();
 			}
 			else
@@ -488,8 +571,8 @@ namespace Device
 				for (int n = words.Length - 1; n >= 1 && target == null; n--)
 				{
 					var placeholder = string.Join(" ", words.Take(n));
-					target = inputs.FirstOrDefault(i => string.Equals(Placeholder(i), placeholder, StringComparison.OrdinalIgnoreCase))
-						?? inputs.FirstOrDefault(i => Contains(Placeholder(i), placeholder));
+					target = inputs.FirstOrDefault(i => string.Equals(names[i], placeholder, StringComparison.OrdinalIgnoreCase))
+						?? inputs.FirstOrDefault(i => Contains(names[i], placeholder));
 					text = string.Join(" ", words.Skip(n));
 				}
 			}
@@ -515,6 +598,14 @@ namespace Device
 					if (searchBar.SearchCommand != null || HasHandlers(searchBar, nameof(SearchBar.SearchButtonPressed)))
 						searchBar.OnSearchButtonPressed();
 					break;
+				case Picker picker:
+					// a list to choose from: the item shown as TEXT (or containing it) is chosen
+					var item = picker.Items.FirstOrDefault(i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase)) ?? picker.Items.FirstOrDefault(i => Contains(i, text));
+					if (item == null)
+						Print("!! no item in the list: " + text);
+					else
+						picker.SelectedIndex = picker.Items.IndexOf(item);
+					break;
 			}
 		}
 
@@ -528,6 +619,8 @@ namespace Device
 					return editor.Placeholder;
 				case SearchBar searchBar:
 					return searchBar.Placeholder;
+				case Picker picker:
+					return picker.Title;
 				default:
 					return null;
 			}
@@ -542,6 +635,46 @@ namespace Device
 					return field.GetValue(target) != null;
 			}
 			return false;
+		}
+
+		/// <summary>A finger put down and lifted at X Y (its pixels) on the shown page's drawing view; a view not laid
+		/// out yet (no renderers lay pages out here) first gets 360x480, the screen's width under a page's header.
+		/// The page is printed again after.</summary>
+		void Touch(string argument)
+		{
+			var page = CurrentPage;
+			var canvas = page == null ? null : Visible(page).OfType<SKCanvasView>().FirstOrDefault();
+			var xy = argument.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (canvas == null || xy.Length != 2 || !float.TryParse(xy[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var x)
+				|| !float.TryParse(xy[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var y))
+			{
+				Print("!! nothing to touch: " + argument);
+				return;
+			}
+			if (canvas.Width <= 0 || canvas.Height <= 0)
+				canvas.Layout(new Rectangle(0, 0, 360, 480));
+			canvas.SendTouch(new SKTouchEventArgs(1, SKTouchAction.Pressed, new SKPoint(x, y), true));
+			canvas.SendTouch(new SKTouchEventArgs(1, SKTouchAction.Released, new SKPoint(x, y), false));
+			_printedPage = null;
+		}
+
+		/// <summary>Swipes the top card of the shown swipe-card deck to the left or right, far past its threshold.</summary>
+		void Swipe(string argument)
+		{
+			if (!Enum.TryParse<MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection>(argument, true, out var direction)
+				|| (direction != MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection.Left && direction != MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection.Right))
+			{
+				Print("!! swipe left or swipe right: " + argument);
+				return;
+			}
+			var page = CurrentPage;
+			var deck = page == null ? null : Visible(page).OfType<MLToolkit.Forms.SwipeCardView.SwipeCardView>().FirstOrDefault(d => d.IsEnabled && d.Content != null);
+			if (deck == null)
+			{
+				Print("!! nothing to swipe");
+				return;
+			}
+			_ = deck.InvokeSwipe(direction, 10, (int)deck.Threshold / 5 + 1, TimeSpan.FromMilliseconds(1), TimeSpan.FromMilliseconds(50));
 		}
 
 		void Back()

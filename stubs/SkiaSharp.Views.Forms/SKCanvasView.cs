@@ -23,11 +23,11 @@ namespace SkiaSharp.Views.Forms
 
 		/// <summary>
 		/// Draws the view again: raises PaintSurface with a new surface of the view's size (at
-		/// least 1x1 pixels).
+		/// least 1x1 pixels), in Android's RGBA byte order.
 		/// </summary>
 		public void InvalidateSurface()
 		{
-			var info = new SKImageInfo(Math.Max(1, (int)Width), Math.Max(1, (int)Height));
+			var info = new SKImageInfo(Math.Max(1, (int)Width), Math.Max(1, (int)Height), SKColorType.Rgba8888, SKAlphaType.Premul);
 			using (var surface = SKSurface.Create(info))
 			{
 				PaintSurface?.Invoke(this, new SKPaintSurfaceEventArgs(surface, info));

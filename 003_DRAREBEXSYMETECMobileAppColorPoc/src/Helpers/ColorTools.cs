@@ -464,7 +464,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
         {
             var closeColors = GetCloseColors(targetColor.LAB, 1);
 
-            var firstReadingColor = closeColors.First();
+            var firstReadingColor = closeColors.FirstOrDefault();
 
             if (firstReadingColor != null)
                 return firstReadingColor;
@@ -478,7 +478,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             var xyzTarget = ColorMathHelpers.RGBtoXYZ(targetColor.Red, targetColor.Green, targetColor.Blue);
             var labTarget = ColorMathHelpers.XYZtoLAB(xyzTarget, ColorMathConstants.IlluminantAndObserver.D65_2Degrees);
             var closeColors = GetCloseColors(labTarget, 1);
-            var firstReadingColor = closeColors.First();
+            var firstReadingColor = closeColors.FirstOrDefault();
 
             // The fallback carries the target's own RGB with ColorID 0 and a delta of 0.
             return firstReadingColor != null 

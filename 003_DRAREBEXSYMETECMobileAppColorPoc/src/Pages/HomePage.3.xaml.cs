@@ -44,10 +44,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
                 return (Color)value;
             }
 
-            // Falls back to the application-wide dictionary when the page has no entry for the
-            // key. The indexer throws KeyNotFoundException if neither defines it, and the cast
-            // throws if the resource is not a Color.
-            return (Color)Application.Current.Resources[CardBackgroundKey];
+            // Falls back to the application-wide dictionary (a Color or a ColorReference) when the
+            // page has no entry for the key.
+            return Primer.Xamarin.Helpers.StyleHelper.TryGetColor(CardBackgroundKey);
         }
     }
 }

@@ -60,8 +60,6 @@ namespace Device
 			Xamarin.Essentials.VersionTracking.Track();
 			// a phone has its documents folder (Environment.SpecialFolder.MyDocuments is "" without it)
 			Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
-			// a new app process: its launch is recorded anew (a first launch ever, or a later one)
-			Xamarin.Essentials.VersionTracking.Track();
 			var app = typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.MainApplication).Assembly;
 			Firebase.Analytics.FirebaseAnalytics.Output = new PrintWriter(this);
 			ActivityThread.IntentSent += OnIntentSent;
@@ -79,6 +77,8 @@ namespace Device
 			var space = line.IndexOf(' ');
 			var command = (space < 0 ? line : line.Substring(0, space)).ToLowerInvariant();
 			var argument = space < 0 ? "" : line.Substring(space + 1).Trim();
+			var shownPage = _printedPage;
+			var shownLines = shownPage == null ? null : Screen;
 			try
 			{
 				switch (command)
@@ -117,6 +117,13 @@ namespace Device
 			{
 				Crash(e);
 				Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+			}
+			// the same page with other contents (a list filled, a message shown) is printed again
+			if (shownPage != null && CurrentPage == shownPage && Screen != shownLines)
+			{
+				Print(("-- " + shownPage.GetType().Name + " " + shownPage.Title).TrimEnd());
+				foreach (var shownLine in ScreenLines(shownPage).Skip(1))
+					Print(shownLine);
 			}
 			return Flush();
 		}

@@ -2,6 +2,7 @@
 // raises Pushed/Popped and sends the pages their appearing/disappearing, as the package does on a phone.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Events;
@@ -55,6 +56,8 @@ namespace Rg.Plugins.Popup.Services
         class PopupNavigationImpl : IPopupNavigation
         {
             readonly List<PopupPage> stack = new List<PopupPage>();
+            // on a phone a popped page stays on top while it closes (until the main loop runs on); popping it again meanwhile does nothing
+            PopupPage closing;
 
             public event EventHandler<PopupNavigationEventArgs> Pushed;
             public event EventHandler<PopupNavigationEventArgs> Popped;
@@ -70,6 +73,7 @@ namespace Rg.Plugins.Popup.Services
                 // a popup is shown over the main page and finds its resources through it
                 if (page.Parent == null && Application.Current != null)
                     page.Parent = (Element)Application.Current.MainPage ?? Application.Current;
+                closing = null;
                 stack.Add(page);
                 ((IPageController)page).SendAppearing();
                 Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
@@ -78,6 +82,8 @@ namespace Rg.Plugins.Popup.Services
 
             public Task PopAsync(bool animate = true)
             {
+                if (closing != null)
+                    return Task.CompletedTask;
                 if (stack.Count == 0)
                     throw new IndexOutOfRangeException("No popup page in the popup stack.");
                 return RemovePageAsync(stack[stack.Count - 1], animate);
@@ -86,15 +92,24 @@ namespace Rg.Plugins.Popup.Services
             public async Task PopAllAsync(bool animate = true)
             {
                 while (stack.Count > 0)
-                    await PopAsync(animate);
+                    await RemovePageAsync(stack[stack.Count - 1], animate);
             }
 
             public Task RemovePageAsync(PopupPage page, bool animate = true)
             {
+                if (page != null && page == closing)
+                    return Task.CompletedTask;
+                var wasTop = stack.Count > 0 && stack[stack.Count - 1] == page;
                 if (!stack.Remove(page))
                     throw new InvalidOperationException("The page has not been pushed yet or has been removed already.");
                 ((IPageController)page).SendDisappearing();
                 Popped?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+                var mainLoop = SynchronizationContext.Current;
+                if (wasTop && mainLoop != null)
+                {
+                    closing = page;
+                    mainLoop.Post(_ => { if (closing == page) closing = null; }, null);
+                }
                 return Task.CompletedTask;
             }
         }

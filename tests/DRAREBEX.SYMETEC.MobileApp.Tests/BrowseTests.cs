@@ -24,6 +24,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                     log.WriteLine("-- screen:");
                     log.WriteLine(phone.Screen);
                 }
+                if (phone.CurrentPage.BindingContext is DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails.ColorDetailViewModel vm)
+                    log.WriteLine("VM: " + vm.SubDetailView + " shades=" + vm.ShadeColors?.Count + " similar=" + vm.SimilarColors?.Count + " comp=" + vm.ComplementColorCards?.Count + " busy=" + vm.Busy + " images=" + string.Join(",", vm.Images));
+                foreach (var e in phone.Errors) log.WriteLine("ERR " + e);
             }
         }
     }

@@ -8,6 +8,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
 {
     public class QuizTests
     {
+        static System.Collections.Generic.IEnumerable<Xamarin.Forms.Element> Find(Xamarin.Forms.Element e)
+        {
+            if (e == null) yield break;
+            yield return e;
+            foreach (var c in ((Xamarin.Forms.IElementController)e).LogicalChildren.ToList())
+                foreach (var d in Find(c)) yield return d;
+        }
         readonly ITestOutputHelper _out;
         public QuizTests(ITestOutputHelper o) { _out = o; }
 
@@ -24,6 +31,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                 phone.Do(cmd);
                 log.WriteLine("-- screen:");
                 log.WriteLine(phone.Screen);
+                var deck = Find(phone.CurrentPage).OfType<MLToolkit.Forms.SwipeCardView.SwipeCardView>().FirstOrDefault();
+                if (deck != null) log.WriteLine($"deck enabled={deck.IsEnabled} visible={deck.IsVisible} content={deck.Content} ctx={deck.BindingContext}");
             }
             File.WriteAllText("/tmp/p11/out.txt", log.ToString());
         }

@@ -766,7 +766,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 					if (token.IsCancellationRequested) token.ThrowIfCancellationRequested();
 					var deltaE = GetLowestDeltaE(allColors, filterOutRegex, target.LAB, hueShift, new List<int>() { color.ColorID }, target.AB.Label);
 
-					if (deltaE.Diff.DeltaE <= 10)
+					if (deltaE.Diff?.DeltaE <= 10)
 					{
 						if (target.AB.Label == "A") //the diff will be zero, but need to push the item to the input now.
 						{
@@ -1144,7 +1144,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 		/// <summary>
 		/// Returns the lowest-ΔE colour near targetLAB. A non-empty colorNumber switches to the
 		/// fandeck search, which ignores colorIdsToSkip. With no candidates, both Color and Diff
-		/// are null, and callers that read Diff.DeltaE throw.
+		/// are null; the cancellable GetCombinations skips such a target, the other callers that read
+		/// Diff.DeltaE throw.
 		/// </summary>
 		private static TargetLABResult GetLowestDeltaE(List<Color> allColors, string filterOutRegex, LAB targetLAB, double hueShift, List<int> colorIdsToSkip, string label, string colorNumber = "")
 		{

@@ -27,6 +27,8 @@ namespace Device
 		readonly TextWriter _output;
 		readonly StringBuilder _printed = new StringBuilder();
 		readonly ConditionalWeakTable<Element, ItemViews> _itemViews = new ConditionalWeakTable<Element, ItemViews>();
+		/// <summary>Swipe views swiped open, with the items they reveal.</summary>
+		readonly ConditionalWeakTable<SwipeView, SwipeItems> _revealed = new ConditionalWeakTable<SwipeView, SwipeItems>();
 		Page _printedPage;
 		bool _everShown;
 
@@ -99,7 +101,8 @@ namespace Device
 						break;
 					case "swipe":
 						Swipe(argument);
-						Pump(TimeSpan.FromMilliseconds(300), TimeSpan.FromSeconds(10));
+						// a finger needs about a second to swipe and come back for the next card
+						Pump(TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(10));
 						break;
 					case "back":
 						Back();
@@ -109,7 +112,7 @@ namespace Device
 						Pump(Quiet, MaxWait);
 						break;
 					default:
-						Print("!! unknown command: " + line + " (tap TEXT, type PLACEHOLDER TEXT, touch X Y, swipe left|right, back, wait)");
+						Print("!! unknown command: " + line + " (tap TEXT, type PLACEHOLDER TEXT, touch X Y, swipe left|right [TEXT], back, wait)");
 						break;
 				}
 			}
@@ -155,6 +158,7 @@ namespace Device
 		{
 			var total = Stopwatch.StartNew();
 			var idle = Stopwatch.StartNew();
+			var shown = Screen;
 			while (true)
 			{
 				int ran;
@@ -170,6 +174,14 @@ namespace Device
 				Platform.Current?.Refresh();
 				if (ShowScreen())
 					ran++;
+				// work that leaves the screen as it was (an app polling from a timer or thread) is no sign of life
+				if (ran > 0)
+				{
+					var now = Screen;
+					if (now == shown && _printedPage == CurrentPage)
+						ran = 0;
+					shown = now;
+				}
 				if (ran > 0)
 					idle.Restart();
 				if (idle.Elapsed >= quiet || total.Elapsed >= max)
@@ -256,6 +268,8 @@ namespace Device
 					return InputLine(picker.Title, picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
 				case Image image when PictureName(image) != null:
 					return "(" + PictureName(image) + ")";
+				case View patch when PatchName(patch) != null:
+					return "(" + PatchName(patch) + ")";
 				default:
 					return null;
 			}
@@ -271,6 +285,21 @@ namespace Device
 					return HasText(view) ? null : Path.GetFileNameWithoutExtension(file.File);
 			return null;
 		}
+
+		/// <summary>A patch of colour that is itself the thing to tap (a tap-gesture view around it shows no text): its colour as #RRGGBB.</summary>
+		static string PatchName(View view)
+		{
+			if (view.BackgroundColor == Color.Default || view.BackgroundColor.A == 0 || ((IElementController)view).LogicalChildren.Count > 0)
+				return null;
+			for (Element target = view; target != null && !(target is Page); target = target.Parent)
+				if (target is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
+					return HasShownText(tappable) ? null : "#" + ((int)Math.Round(view.BackgroundColor.R * 255)).ToString("X2")
+						+ ((int)Math.Round(view.BackgroundColor.G * 255)).ToString("X2") + ((int)Math.Round(view.BackgroundColor.B * 255)).ToString("X2");
+			return null;
+		}
+
+		static bool HasShownText(Element element) => !(element is VisualElement visual && !visual.IsVisible)
+			&& (((element is Label || element is Button ? TouchText(element) : null) ?? "").Any(char.IsLetterOrDigit) || ((IElementController)element).LogicalChildren.Any(HasShownText));
 
 		static bool HasText(Element element) => ((element is Label || element is Button ? TouchText(element) : null) ?? "").Any(char.IsLetterOrDigit)
 			|| ((IElementController)element).LogicalChildren.Any(HasText);
@@ -303,6 +332,8 @@ namespace Device
 				return ItemsOf(element).Select(i => (Element)i.View);
 			if (element is Page page && !(page is ContentPage))
 				return Enumerable.Empty<Element>();
+			if (element is SwipeView swipeView && _revealed.TryGetValue(swipeView, out var revealed))
+				return revealed.OfType<Element>().Concat(((IElementController)element).LogicalChildren).ToList();
 			return ((IElementController)element).LogicalChildren.ToList();
 		}
 
@@ -466,6 +497,11 @@ namespace Device
 						targetButton.SendClicked();
 						return;
 					}
+					if (target is SwipeItemView swipeItem)
+					{
+						swipeItem.OnInvoked();
+						return;
+					}
 				}
 				var (host, item) = ItemOf(element);
 				if (host != null && Select(host, item))
@@ -504,6 +540,8 @@ namespace Device
 					return button.Text;
 				case Image image:
 					return PictureName(image);
+				case View patch:
+					return PatchName(patch);
 				default:
 					return null;
 			}
@@ -665,9 +703,25 @@ namespace Device
 			_printedPage = null;
 		}
 
-		/// <summary>Swipes the top card of the shown swipe-card deck to the left or right, far past its threshold.</summary>
+		/// <summary>Swipes the top card of the shown swipe-card deck to the left or right, far past its threshold;
+		/// with a TEXT after the direction, swipes open the swipe view showing TEXT (right reveals its left items).</summary>
 		void Swipe(string argument)
 		{
+			var space = argument.IndexOf(' ');
+			if (space > 0)
+			{
+				var text = argument.Substring(space + 1).Trim();
+				var right = argument.Substring(0, space).Equals("right", StringComparison.OrdinalIgnoreCase);
+				var swipeView = CurrentPage == null ? null : Visible(CurrentPage).OfType<SwipeView>().FirstOrDefault(v => Visible(v.Content).Any(e => Contains(TouchText(e), text)));
+				if (swipeView == null)
+				{
+					Print("!! nothing to swipe: " + text);
+					return;
+				}
+				_revealed.Remove(swipeView);
+				_revealed.Add(swipeView, right ? swipeView.LeftItems : swipeView.RightItems);
+				return;
+			}
 			if (!Enum.TryParse<MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection>(argument, true, out var direction)
 				|| (direction != MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection.Left && direction != MLToolkit.Forms.SwipeCardView.Core.SwipeCardDirection.Right))
 			{

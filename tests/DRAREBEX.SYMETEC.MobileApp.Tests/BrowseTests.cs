@@ -26,6 +26,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                 }
                 if (phone.CurrentPage.BindingContext is DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails.ColorDetailViewModel vm)
                     log.WriteLine("VM: " + vm.SubDetailView + " shades=" + vm.ShadeColors?.Count + " similar=" + vm.SimilarColors?.Count + " comp=" + vm.ComplementColorCards?.Count + " busy=" + vm.Busy + " images=" + string.Join(",", vm.Images));
+                var all = DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes.Globals.DataStore.AllColors;
+                foreach (var c in all)
+                    { string comb; try { comb = DRAREBEX.SYMETEC.MobileApp.Models.Helpers.ColorToolsHelpers.GetCombinations(all, ".*", 5, c, default(System.Threading.CancellationToken)).Count.ToString(); } catch (Exception e) { comb = e.GetType().Name; }
+                    log.WriteLine("COMB " + c.ColorNumber + " " + c.ColorName + " comb=" + comb
+                        + " sim=" + DRAREBEX.SYMETEC.MobileApp.Models.Helpers.ColorToolsHelpers.GetSimilar(all, ".*", 10, c, 45).Count + " LAB=" + c.LAB.L.ToString("0") + "," + c.LAB.A.ToString("0") + "," + c.LAB.B.ToString("0")); }
                 foreach (var e in phone.Errors) log.WriteLine("ERR " + e);
             }
         }

@@ -27,7 +27,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             phone.Start();
             foreach (var cmd in File.ReadAllLines("/tmp/p11/cmds.txt"))
             {
-                log.WriteLine(">> " + cmd);
+                log.WriteLine(">> " + DateTime.Now.ToString("mm:ss.fff") + " " + cmd);
                 phone.Do(cmd);
                 log.WriteLine("-- screen:");
                 log.WriteLine(phone.Screen);

@@ -1,6 +1,8 @@
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Constants;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorFamilies;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.Search;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Controls;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using System.Collections.Generic;
@@ -38,6 +40,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
         public ColorFamilyViewModel(ObservableCollection<ColorFamilyCardViewModel> colorFamilyList)
         {
             ColorFamilyList = colorFamilyList;
+        }
+
+        public Command SearchClickedCommand => new Command(OnSearchClicked, AllowNavigation);
+
+        private async void OnSearchClicked()
+        {
+            await RunTask(PushToPage(new SearchPage()));
+            DependencyService.Get<IAnalyticsManager>().SendEvent(AnalyticsConstants.SearchClicked, new List<string>() { "FromColorFamilies" });
         }
 
         private void SetupColorCollection()

@@ -37,6 +37,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             // later on the main thread.
             Task.Run(InitColors);
 
+            PopularClickedCommand = new Command(OnPopularClicked, AllowNavigation);
+
             PopularTitle = $"{TranslateExtension.GetValue("Pages_ColorFamilies_ColorFamilyListPage_MostPopular_Title")} {ColorFamilyName}";
         }
         #endregion

@@ -257,10 +257,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 
 
 		/// <summary>
-		/// Collects catalogue colours that share the colour's first 7 characters, ordered by the
-		/// text from index 8 onward. The stripe is used only if exactly 7 such colours exist;
-		/// otherwise it falls back to GetColors. Substring throws for numbers shorter than 8
-		/// characters.
+		/// Collects catalogue colours that share the colour's card id (its first 12 characters),
+		/// ordered by the text from index 13 onward. The stripe is used only if exactly 7 such
+		/// colours exist; otherwise it falls back to GetColors. Substring throws for numbers
+		/// shorter than 13 characters.
 		/// </summary>
 		public static List<Color> GetStripeColors(List<Color> allColors, string matchRegex, Color color)
 		{
@@ -270,7 +270,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 			{
 				color2 = color2,
 				matches = stripeColorRegex.Matches(color2.ColorNumber)
-			}).Where(a => a.matches.Count > 0 && a.color2.ColorNumber.StartsWith(color.ColorNumber.Substring(0,7), StringComparison.InvariantCultureIgnoreCase)).OrderBy(a => a.color2.ColorNumber.Substring(8)).Select(a => a.color2).ToList();
+			}).Where(a => a.matches.Count > 0 && a.color2.ColorNumber.StartsWith(color.ColorNumber.Substring(0,12), StringComparison.InvariantCultureIgnoreCase)).OrderBy(a => a.color2.ColorNumber.Substring(13)).Select(a => a.color2).ToList();
 
 			if(final.Count == 7)
 			{
@@ -766,7 +766,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 					if (token.IsCancellationRequested) token.ThrowIfCancellationRequested();
 					var deltaE = GetLowestDeltaE(allColors, filterOutRegex, target.LAB, hueShift, new List<int>() { color.ColorID }, target.AB.Label);
 
-					if (deltaE.Diff?.DeltaE <= 10)
+					if (deltaE?.Diff.DeltaE <= 10)
 					{
 						if (target.AB.Label == "A") //the diff will be zero, but need to push the item to the input now.
 						{
@@ -1125,7 +1125,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 		}
 
 		/// <summary>
-		/// The stripe card number is the first 7 characters plus "-" plus the position. First()
+		/// The stripe card number is the card id (the first 12 characters) plus "-" plus the position. First()
 		/// throws if that card is not in the catalogue. Numbers that do not match the VOC pattern
 		/// return the colour unchanged.
 		/// </summary>
@@ -1133,7 +1133,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 		{
 			if (Regex.IsMatch(color.ColorNumber, _PPGVOCColorNumRegEx))
 			{
-				var newColorNumber = $"{color.ColorNumber.Substring(0, 7)}" + "-" + $"{positionToGet.ToString()}";
+				var newColorNumber = $"{color.ColorNumber.Substring(0, 12)}" + "-" + $"{positionToGet.ToString()}";
 				var newColor = allColors.Where(x => x.ColorNumber == newColorNumber).First();
 				return newColor;
 			}
@@ -1143,9 +1143,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 
 		/// <summary>
 		/// Returns the lowest-ΔE colour near targetLAB. A non-empty colorNumber switches to the
-		/// fandeck search, which ignores colorIdsToSkip. With no candidates, both Color and Diff
-		/// are null; the cancellable GetCombinations skips such a target, the other callers that read
-		/// Diff.DeltaE throw.
+		/// fandeck search, which ignores colorIdsToSkip. With no candidates it returns null; the
+		/// cancellable GetCombinations skips such a target, the other callers throw.
 		/// </summary>
 		private static TargetLABResult GetLowestDeltaE(List<Color> allColors, string filterOutRegex, LAB targetLAB, double hueShift, List<int> colorIdsToSkip, string label, string colorNumber = "")
 		{
@@ -1173,6 +1172,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Helpers
 				}
 
 			}
+			if (finalColor == null)
+				return null;
 			var targetLabResult = new TargetLABResult(finalColor, finalDiff);
 			targetLabResult.TargetLAB.AB.Label = label;
 			return targetLabResult;

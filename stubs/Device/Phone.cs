@@ -390,7 +390,12 @@ namespace Device
 				if (!ReferenceEquals(cache.Empty, itemsView.EmptyView))
 					cache.Empty = itemsView.EmptyView;
 				if (itemsView.EmptyView is View emptyView)
+				{
+					// shown inside the items view, so it binds to the items view's context
+					if (emptyView.Parent == null)
+						emptyView.Parent = host;
 					return new List<(object, View)> { (null, emptyView) };
+				}
 				if (itemsView.EmptyView is string emptyText)
 					return new List<(object, View)> { (null, new Label { Text = emptyText }) };
 			}

@@ -2,49 +2,122 @@ using System;
 using System.IO;
 using System.Linq;
 using DRAREBEX.SYMETEC.MobileApp.BrandFiles;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorDetails;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.CreatePalette;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.CreatePalette;
 using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using Device;
-using Xamarin.Forms;
 using Xunit;
+using static DRAREBEX.SYMETEC.MobileApp.ColorPoc.Converters.TranslateExtension;
 
 namespace DRAREBEX.SYMETEC.MobileApp.Tests
 {
     public class FavoritesTests
     {
-        [Fact]
-        public void Explore()
+        /// <summary>A phone at Home on a fresh data folder whose profile holds the given project and favourite colour ids.</summary>
+        static Phone PhoneAtHome(string projectType, params int[] favourites)
         {
-            var script = Environment.GetEnvironmentVariable("P14_SCRIPT");
-            if (script == null)
-                return;
-            using (var log = new StreamWriter("/tmp/p14/log.txt") { AutoFlush = true })
-            {
-                var phone = StartTests.NewPhone(log);
-                var user = new User { ProjectType = "All", AllowAnalytics = true, DateToShowRatingModal = DateTime.UtcNow.AddDays(30) };
-                user.MyColors.Add(new UserColor(1));
-                user.MyColors.Add(new UserColor(9));
-                JsonFileHelper.SaveFile("user.json", user);
-                phone.Start();
-                foreach (var line in script.Split(';'))
-                {
-                    log.WriteLine(">> " + line);
-                    phone.Do(line);
-                }
-                var page = phone.CurrentPage;
-                var tabs = page.LogicalChildren.Count;
-                foreach (var t in Dump(page, 0)) log.WriteLine(t);
-                foreach (var e in phone.Errors) log.WriteLine("ERR " + e);
-            }
+            var phone = StartTests.NewPhone();
+            var user = new User { ProjectType = projectType, AllowAnalytics = true, DateToShowRatingModal = DateTime.UtcNow.AddDays(30) };
+            foreach (var id in favourites)
+                user.MyColors.Add(new UserColor(id));
+            JsonFileHelper.SaveFile("user.json", user);
+            phone.Start();
+            Assert.IsType<HomePage>(phone.CurrentPage);
+            return phone;
         }
 
-        static System.Collections.Generic.IEnumerable<string> Dump(Element e, int depth)
+        static Color Find(string number) => Globals.DataStore.AllColors.Single(c => c.ColorNumber == number);
+
+        /// <summary>A colour's swatch as the phone shows it: (#RRGGBB).</summary>
+        static string Patch(string number) => "(#" + Find(number).RGB.R.ToString("X2") + Find(number).RGB.G.ToString("X2") + Find(number).RGB.B.ToString("X2") + ")";
+
+        static string Screen(Phone phone) => phone.Screen.Replace("\r", "");
+
+        /// <summary>Favourites a colour of the soft reds from its detail page, and comes back to the list.</summary>
+        static void Favourite(Phone phone, string name)
         {
-            yield return new string(' ', depth) + e.GetType().Name + (e is VisualElement v ? " vis=" + v.IsVisible + " bg=" + v.BackgroundColor.ToHex() : "") + (e is Label l ? " '" + l.Text + "'" : "");
-            if (e is ItemsView iv)
-                yield return new string(' ', depth) + " items=" + (iv.ItemsSource == null ? "null" : iv.ItemsSource.Cast<object>().Count().ToString());
-            foreach (var c in ((IElementController)e).LogicalChildren)
-                foreach (var s in Dump(c, depth + 1))
-                    yield return s;
+            phone.Do("tap " + name);
+            Assert.IsType<ColorDetailPage>(phone.CurrentPage);
+            phone.Do("tap \ue037");
+            while (phone.CurrentPage is ColorDetailPage)
+                phone.Do("back");
+        }
+
+        [Fact]
+        public void MyColours_EmptyView_ThenTwoFavouritedListed_OneRemoved_AndTheSameAfterRestart()
+        {
+            var phone = PhoneAtHome("All");
+            phone.Do("tap MainFavs");
+            Assert.IsType<FavoritesPage>(phone.CurrentPage);
+            Assert.Contains(GetValue("MyColors_Empty_Title"), Screen(phone));
+
+            phone.Do("tap MainHome");
+            phone.Do("tap All");
+            phone.Do("tap Reds");
+            phone.Do("tap Soft Reds");
+            Favourite(phone, "Blush Petal");
+            Favourite(phone, "Coral Reef");
+            phone.Do("tap MainFavs");
+            Assert.Contains("Blush Petal\nDRAREBEX1001-1\n\nCoral Reef\nDRAREBEX1001-3\n", Screen(phone));
+            Assert.DoesNotContain(GetValue("MyColors_Empty_Title"), Screen(phone));
+
+            phone.Do("swipe right Blush Petal");
+            phone.Do("tap " + GetValue("FavoritesPage_Remove"));
+            Assert.DoesNotContain("Blush Petal", Screen(phone));
+            Assert.Contains("Coral Reef", Screen(phone));
+            Assert.Equal(new[] { Find("DRAREBEX1001-3").ColorID }, JsonFileHelper.ReadFile<User>("user.json").MyColors.Select(c => c.ColorId));
+            Assert.Empty(phone.Errors);
+
+            var again = new Phone(TextWriter.Null);
+            again.Start();
+            again.Do("tap MainFavs");
+            Assert.Contains("Coral Reef\nDRAREBEX1001-3\n", Screen(again));
+            Assert.DoesNotContain("Blush Petal", Screen(again));
+        }
+
+        [Fact]
+        public void CreatePalette_SuggestsFromTheData_PreviewsIt603010_SaveNeedsTheMainColour_AndListsItUnderMyPalettes_AlsoAfterRestart()
+        {
+            var phone = PhoneAtHome("LivingRoom", 1, 10);
+            Assert.Equal(new[] { "DRAREBEX1001-1", "DRAREBEX1002-3" }, new[] { 1, 10 }.Select(id => Globals.DataStore.AllColors.Single(c => c.ColorID == id).ColorNumber));
+            phone.Do("tap MainFavs");
+            phone.Do("tap " + GetValue("MyFavorites_Tab_MyPalettes"));
+            phone.Do("tap " + GetValue("Palette_MyPalettes_MainCTA"));
+            var page = Assert.IsType<CreatePalettePage>(phone.CurrentPage);
+            var palette = (CreatePaletteViewModel)page.BindingContext;
+
+            // no main colour yet: Save stays disabled
+            Assert.Contains("!! nothing to tap", phone.Do("tap " + GetValue("Palette_Create_MainCTA")));
+            Assert.IsType<CreatePalettePage>(phone.CurrentPage);
+
+            phone.Do("tap " + GetValue("Palette_Create_Primary"));
+            phone.Do("tap " + Patch("DRAREBEX1002-3"));
+            var mainOnly = File.ReadAllBytes(palette.ImageSource);
+
+            // the secondary slot suggests the stripe card's partners (6 and 7 of the card for a 3) and the opposite fandeck colour
+            phone.Do("tap " + GetValue("Palette_Create_Secondary"));
+            Assert.Contains(GetValue("Palette_Create_SuggestedColors") + "\n" + GetValue("Palette_Create_FavoriteColors") + "\n"
+                + Patch("DRAREBEX1002-6") + "\n" + Patch("DRAREBEX1002-7") + "\n" + Patch("DRAREBEX1004-3") + "\n" + GetValue("Palette_Create_Secondary"), Screen(phone));
+            phone.Do("tap " + Patch("DRAREBEX1004-3"));
+            // the room of the living room has 60/30/10 surfaces: the secondary colour repaints the 30 one
+            Assert.NotEqual(mainOnly, File.ReadAllBytes(palette.ImageSource));
+
+            phone.Do("tap " + GetValue("Palette_Create_MainCTA"));
+            Assert.IsType<FavoritesPage>(phone.CurrentPage);
+            var caption = GetValue("Palette_MyPalettes_PaletteSubtitle") + Find("DRAREBEX1002-3").ColorName + ", " + Find("DRAREBEX1004-3").ColorName;
+            Assert.Contains(caption, Screen(phone));
+            var saved = Assert.Single(JsonFileHelper.ReadFile<User>("user.json").MyPalettes);
+            Assert.Equal(new[] { Find("DRAREBEX1002-3").ColorID, Find("DRAREBEX1004-3").ColorID, 0 }, saved.Colors.Select(c => c.ColorId));
+            Assert.Empty(phone.Errors);
+
+            var again = new Phone(TextWriter.Null);
+            again.Start();
+            again.Do("tap MainFavs");
+            again.Do("tap " + GetValue("MyFavorites_Tab_MyPalettes"));
+            Assert.Contains(caption, Screen(again));
         }
     }
 }

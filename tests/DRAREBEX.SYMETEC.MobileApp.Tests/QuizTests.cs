@@ -1,40 +1,78 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
+using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.VirtualConsult;
+using Newtonsoft.Json.Linq;
+using Telerik.XamarinForms.DataVisualization.Gauges;
+using Xamarin.Forms;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace DRAREBEX.SYMETEC.MobileApp.Tests
 {
     public class QuizTests
     {
-        static System.Collections.Generic.IEnumerable<Xamarin.Forms.Element> Find(Xamarin.Forms.Element e)
-        {
-            if (e == null) yield break;
-            yield return e;
-            foreach (var c in ((Xamarin.Forms.IElementController)e).LogicalChildren.ToList())
-                foreach (var d in Find(c)) yield return d;
-        }
-        readonly ITestOutputHelper _out;
-        public QuizTests(ITestOutputHelper o) { _out = o; }
-
+        /// <summary>
+        /// Home's personal tile: families (next stays disabled until one is chosen), sub-families, swipes both ways,
+        /// pick two of the painted rooms, the palette, saved to My Colours and to user.json.
+        /// </summary>
         [Fact]
-        public void Explore()
+        public void PersonalQuiz_ChoosesFamiliesSwipesAndPicksTwo_SavesThePaletteToMyColors()
         {
-            var log = new StringWriter();
-            var phone = StartTests.NewPhone(log);
+            var phone = StartTests.NewPhone();
             phone.Start();
+            phone.Start(); // a later run opens Home
+            phone.Do("tap Personal colour quiz");
+            phone.Do("tap Start");
+
+            Assert.Contains("!! nothing to tap: Next", phone.Do("tap Next"));
+            Assert.Contains("Which colour families do you like?", phone.Screen);
+
+            foreach (var tap in new[] { "Reds", "Blues", "Next", "Soft Reds", "Deep Reds", "Next", "Airy Blues", "Deep Blues", "Next", "Got it" })
+                phone.Do("tap " + tap);
+            Assert.Equal(4, Globals.DataStore.UserInfo.MyColorSubFamilies.Count);
+
+            foreach (var direction in new[] { "right", "left", "right", "right", "left", "right", "right" })
+                Assert.Contains("analytics: quiz_" + (direction == "right" ? "like" : "dislike") + "_color", phone.Do("swipe " + direction));
+            Assert.Equal(5, Globals.DataStore.UserInfo.LikedColors.Count);
+            Assert.Equal(2, Globals.DataStore.UserInfo.DislikedColors.Count);
+            var quiz = Find(Xamarin.Forms.Application.Current.MainPage).OfType<VirtualConsultPage>().Single();
+            var gauge = Find(quiz).OfType<RadHorizontalGauge>().Single();
+            Assert.Equal(0.7, gauge.Indicators[1].Value, 3);
+
+            phone.Do("tap Continue");
+            phone.Do("tap Got it");
+            Assert.Contains("Pick 2 colours", phone.Screen);
+            var rooms = Regex.Matches(phone.Screen, @"^\((Image\d+)\)", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToList();
+            Assert.Equal(4, rooms.Count);
+            phone.Do("tap " + rooms[0]);
+            phone.Do("tap " + rooms[1]);
+            phone.Do("tap Next");
+
+            Assert.Contains("Your palette", phone.Screen);
+            var palette = Globals.DataStore.UserInfo.LikedColors.ToList();
+            Assert.Contains(int.Parse(rooms[0].Substring(5)), palette);
+            Assert.Contains(int.Parse(rooms[1].Substring(5)), palette);
+            phone.Do("tap Add all");
+            Assert.Equal(palette.OrderBy(c => c), Globals.DataStore.UserInfo.MyColors.Select(c => c.ColorId).OrderBy(c => c));
+
             phone.Start();
-            foreach (var cmd in File.ReadAllLines("/tmp/p11/cmds.txt"))
-            {
-                log.WriteLine(">> " + DateTime.Now.ToString("mm:ss.fff") + " " + cmd);
-                phone.Do(cmd);
-                log.WriteLine("-- screen:");
-                log.WriteLine(phone.Screen);
-                var deck = Find(phone.CurrentPage).OfType<MLToolkit.Forms.SwipeCardView.SwipeCardView>().FirstOrDefault();
-                if (deck != null) log.WriteLine($"deck enabled={deck.IsEnabled} visible={deck.IsVisible} content={deck.Content} ctx={deck.BindingContext}");
-            }
-            File.WriteAllText("/tmp/p11/out.txt", log.ToString());
+            var saved = JObject.Parse(File.ReadAllText(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "user.json")));
+            Assert.Equal(palette.OrderBy(c => c), saved["MyColors"].Select(c => (int)c["ColorId"]).OrderBy(c => c));
+            phone.Do("tap MainFavs");
+            var myColors = phone.Screen;
+            foreach (var id in palette)
+                Assert.Contains(Globals.DataStore.AllColors.Single(c => c.ColorID == id).ColorName, myColors);
+            Assert.Empty(phone.Errors);
+        }
+
+        static System.Collections.Generic.IEnumerable<Element> Find(Element element)
+        {
+            yield return element;
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                foreach (var found in Find(child))
+                    yield return found;
         }
     }
 }

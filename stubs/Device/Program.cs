@@ -1,5 +1,5 @@
 // The phone's program: starts the app, then runs each line of standard input (tap TEXT, type PLACEHOLDER TEXT,
-// back, wait) and exits at the end of input.
+// swipe left|right, back, wait) and exits at the end of input.
 using System;
 
 namespace Device
@@ -13,6 +13,8 @@ namespace Device
 			string line;
 			while ((line = Console.In.ReadLine()) != null)
 				phone.Do(line);
+			// the app's process ends with the phone's input, as Android ends it, whatever threads the app still runs
+			Environment.Exit(0);
 			return 0;
 		}
 	}

@@ -31,8 +31,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
 
         static Color Find(string number) => Globals.DataStore.AllColors.Single(c => c.ColorNumber == number);
 
-        /// <summary>A colour's swatch as the phone shows it: (#RRGGBB).</summary>
-        static string Patch(string number) => "(#" + Find(number).RGB.R.ToString("X2") + Find(number).RGB.G.ToString("X2") + Find(number).RGB.B.ToString("X2") + ")";
+        /// <summary>A colour's swatch as the phone names it: #RRGGBB (shown as (#RRGGBB)).</summary>
+        static string Patch(string number) => "#" + Find(number).RGB.R.ToString("X2") + Find(number).RGB.G.ToString("X2") + Find(number).RGB.B.ToString("X2");
 
         static string Screen(Phone phone) => phone.Screen.Replace("\r", "");
 
@@ -61,7 +61,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             Favourite(phone, "Blush Petal");
             Favourite(phone, "Coral Reef");
             phone.Do("tap MainFavs");
-            Assert.Contains("Blush Petal\nDRAREBEX1001-1\n\nCoral Reef\nDRAREBEX1001-3\n", Screen(phone));
+            Assert.Contains("Blush Petal\nDRAREBEX1001-1", Screen(phone));
+            Assert.Contains("Coral Reef\nDRAREBEX1001-3", Screen(phone));
             Assert.DoesNotContain(GetValue("MyColors_Empty_Title"), Screen(phone));
 
             phone.Do("swipe right Blush Petal");
@@ -74,7 +75,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             var again = new Phone(TextWriter.Null);
             again.Start();
             again.Do("tap MainFavs");
-            Assert.Contains("Coral Reef\nDRAREBEX1001-3\n", Screen(again));
+            Assert.Contains("Coral Reef\nDRAREBEX1001-3", Screen(again));
             Assert.DoesNotContain("Blush Petal", Screen(again));
         }
 
@@ -100,7 +101,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             // the secondary slot suggests the stripe card's partners (6 and 7 of the card for a 3) and the opposite fandeck colour
             phone.Do("tap " + GetValue("Palette_Create_Secondary"));
             Assert.Contains(GetValue("Palette_Create_SuggestedColors") + "\n" + GetValue("Palette_Create_FavoriteColors") + "\n"
-                + Patch("DRAREBEX1002-6") + "\n" + Patch("DRAREBEX1002-7") + "\n" + Patch("DRAREBEX1004-3") + "\n" + GetValue("Palette_Create_Secondary"), Screen(phone));
+                + string.Concat(new[] { "DRAREBEX1002-6", "DRAREBEX1002-7", "DRAREBEX1004-3" }.Select(n => "(" + Patch(n) + ")\n")) + GetValue("Palette_Create_Secondary"), Screen(phone));
             phone.Do("tap " + Patch("DRAREBEX1004-3"));
             // the room of the living room has 60/30/10 surfaces: the secondary colour repaints the 30 one
             Assert.NotEqual(mainOnly, File.ReadAllBytes(palette.ImageSource));

@@ -8,8 +8,7 @@ namespace CarouselView.FormsPlugin.Abstractions
 {
 	public enum CarouselViewOrientation
 	{
-		Horizontal,
-		Vertical
+		Horizontal
 	}
 
 	public class CarouselViewControl : ContentView
@@ -22,21 +21,6 @@ namespace CarouselView.FormsPlugin.Abstractions
 
 		public static readonly BindableProperty PositionProperty =
 			BindableProperty.Create(nameof(Position), typeof(int), typeof(CarouselViewControl), 0, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((CarouselViewControl)b).ShowPosition());
-
-		public static readonly BindableProperty InfiniteScrollingProperty =
-			BindableProperty.Create(nameof(InfiniteScrolling), typeof(bool), typeof(CarouselViewControl), false);
-
-		public static readonly BindableProperty InterPageSpacingProperty =
-			BindableProperty.Create(nameof(InterPageSpacing), typeof(int), typeof(CarouselViewControl), 0);
-
-		public static readonly BindableProperty OrientationProperty =
-			BindableProperty.Create(nameof(Orientation), typeof(CarouselViewOrientation), typeof(CarouselViewControl), CarouselViewOrientation.Horizontal);
-
-		public static readonly BindableProperty ShowArrowsProperty =
-			BindableProperty.Create(nameof(ShowArrows), typeof(bool), typeof(CarouselViewControl), false);
-
-		public static readonly BindableProperty ShowIndicatorsProperty =
-			BindableProperty.Create(nameof(ShowIndicators), typeof(bool), typeof(CarouselViewControl), false);
 
 		public IEnumerable ItemsSource
 		{
@@ -56,35 +40,15 @@ namespace CarouselView.FormsPlugin.Abstractions
 			set => SetValue(PositionProperty, value);
 		}
 
-		public bool InfiniteScrolling
-		{
-			get => (bool)GetValue(InfiniteScrollingProperty);
-			set => SetValue(InfiniteScrollingProperty, value);
-		}
+		public bool InfiniteScrolling { get; set; }
 
-		public int InterPageSpacing
-		{
-			get => (int)GetValue(InterPageSpacingProperty);
-			set => SetValue(InterPageSpacingProperty, value);
-		}
+		public int InterPageSpacing { get; set; }
 
-		public CarouselViewOrientation Orientation
-		{
-			get => (CarouselViewOrientation)GetValue(OrientationProperty);
-			set => SetValue(OrientationProperty, value);
-		}
+		public CarouselViewOrientation Orientation { get; set; }
 
-		public bool ShowArrows
-		{
-			get => (bool)GetValue(ShowArrowsProperty);
-			set => SetValue(ShowArrowsProperty, value);
-		}
+		public bool ShowArrows { get; set; }
 
-		public bool ShowIndicators
-		{
-			get => (bool)GetValue(ShowIndicatorsProperty);
-			set => SetValue(ShowIndicatorsProperty, value);
-		}
+		public bool ShowIndicators { get; set; }
 
 		static void OnItemsSourceChanged(BindableObject bindable, object oldValue, object newValue)
 		{

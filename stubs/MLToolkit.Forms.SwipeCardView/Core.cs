@@ -7,11 +7,8 @@ namespace MLToolkit.Forms.SwipeCardView.Core
 	[Flags]
 	public enum SwipeCardDirection
 	{
-		None = 0,
 		Right = 1,
-		Left = 2,
-		Up = 4,
-		Down = 8
+		Left = 2
 	}
 
 	public enum DraggingCardPosition

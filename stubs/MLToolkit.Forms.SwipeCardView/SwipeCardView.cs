@@ -12,7 +12,7 @@ namespace MLToolkit.Forms.SwipeCardView
 {
 	public class SwipeCardView : ContentView
 	{
-		#region Bindable Properties
+		#region Properties
 
 		public static readonly BindableProperty ItemsSourceProperty =
 			BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(SwipeCardView), null, propertyChanged: OnItemsSourceChanged);
@@ -22,24 +22,6 @@ namespace MLToolkit.Forms.SwipeCardView
 
 		public static readonly BindableProperty SwipedCommandProperty =
 			BindableProperty.Create(nameof(SwipedCommand), typeof(ICommand), typeof(SwipeCardView), null);
-
-		public static readonly BindableProperty SupportedSwipeDirectionsProperty =
-			BindableProperty.Create(nameof(SupportedSwipeDirections), typeof(SwipeCardDirection), typeof(SwipeCardView), SwipeCardDirection.Left | SwipeCardDirection.Right | SwipeCardDirection.Up | SwipeCardDirection.Down);
-
-		public static readonly BindableProperty SupportedDraggingDirectionsProperty =
-			BindableProperty.Create(nameof(SupportedDraggingDirections), typeof(SwipeCardDirection), typeof(SwipeCardView), SwipeCardDirection.Left | SwipeCardDirection.Right | SwipeCardDirection.Up | SwipeCardDirection.Down);
-
-		public static readonly BindableProperty ThresholdProperty =
-			BindableProperty.Create(nameof(Threshold), typeof(uint), typeof(SwipeCardView), 100u);
-
-		public static readonly BindableProperty BackCardScaleProperty =
-			BindableProperty.Create(nameof(BackCardScale), typeof(float), typeof(SwipeCardView), 0.8f);
-
-		public static readonly BindableProperty CardRotationProperty =
-			BindableProperty.Create(nameof(CardRotation), typeof(float), typeof(SwipeCardView), 20f);
-
-		public static readonly BindableProperty AnimationLengthProperty =
-			BindableProperty.Create(nameof(AnimationLength), typeof(uint), typeof(SwipeCardView), 250u);
 
 		public IEnumerable ItemsSource
 		{
@@ -59,41 +41,17 @@ namespace MLToolkit.Forms.SwipeCardView
 			set => SetValue(SwipedCommandProperty, value);
 		}
 
-		public SwipeCardDirection SupportedSwipeDirections
-		{
-			get => (SwipeCardDirection)GetValue(SupportedSwipeDirectionsProperty);
-			set => SetValue(SupportedSwipeDirectionsProperty, value);
-		}
+		public SwipeCardDirection SupportedSwipeDirections { get; set; } = SwipeCardDirection.Left | SwipeCardDirection.Right;
 
-		public SwipeCardDirection SupportedDraggingDirections
-		{
-			get => (SwipeCardDirection)GetValue(SupportedDraggingDirectionsProperty);
-			set => SetValue(SupportedDraggingDirectionsProperty, value);
-		}
+		public SwipeCardDirection SupportedDraggingDirections { get; set; } = SwipeCardDirection.Left | SwipeCardDirection.Right;
 
-		public uint Threshold
-		{
-			get => (uint)GetValue(ThresholdProperty);
-			set => SetValue(ThresholdProperty, value);
-		}
+		public uint Threshold { get; set; } = 100;
 
-		public float BackCardScale
-		{
-			get => (float)GetValue(BackCardScaleProperty);
-			set => SetValue(BackCardScaleProperty, value);
-		}
+		public float BackCardScale { get; set; }
 
-		public float CardRotation
-		{
-			get => (float)GetValue(CardRotationProperty);
-			set => SetValue(CardRotationProperty, value);
-		}
+		public float CardRotation { get; set; }
 
-		public uint AnimationLength
-		{
-			get => (uint)GetValue(AnimationLengthProperty);
-			set => SetValue(AnimationLengthProperty, value);
-		}
+		public uint AnimationLength { get; set; }
 
 		#endregion
 

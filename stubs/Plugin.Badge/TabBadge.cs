@@ -13,11 +13,5 @@ namespace Plugin.Badge.Abstractions
 			BindableProperty.CreateAttached("BadgeColor", typeof(Color), typeof(TabBadge), Color.Default);
 
 		public static string GetBadgeText(BindableObject view) => (string)view.GetValue(BadgeTextProperty);
-
-		public static void SetBadgeText(BindableObject view, string value) => view.SetValue(BadgeTextProperty, value);
-
-		public static Color GetBadgeColor(BindableObject view) => (Color)view.GetValue(BadgeColorProperty);
-
-		public static void SetBadgeColor(BindableObject view, Color value) => view.SetValue(BadgeColorProperty, value);
 	}
 }

@@ -7,23 +7,18 @@ namespace Plugin.Media.Abstractions
 {
 	public enum PhotoSize
 	{
-		Small,
 		Medium,
-		Large,
-		Full,
-		Custom,
 		MaxWidthHeight
 	}
 
 	public enum CameraDevice
 	{
-		Rear,
-		Front
+		Rear
 	}
 
 	public class PickMediaOptions
 	{
-		public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
+		public PhotoSize PhotoSize { get; set; }
 	}
 
 	public class StoreCameraMediaOptions
@@ -32,11 +27,11 @@ namespace Plugin.Media.Abstractions
 
 		public bool SaveToAlbum { get; set; }
 
-		public int CompressionQuality { get; set; } = 100;
+		public int CompressionQuality { get; set; }
 
-		public int CustomPhotoSize { get; set; } = 100;
+		public int CustomPhotoSize { get; set; }
 
-		public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
+		public PhotoSize PhotoSize { get; set; }
 
 		public int? MaxWidthHeight { get; set; }
 
@@ -44,53 +39,28 @@ namespace Plugin.Media.Abstractions
 	}
 
 	/// <summary>
-	/// A photo on disk; each stream is opened on the file and outlives Dispose.
+	/// A photo on disk.
 	/// </summary>
 	public class MediaFile : IDisposable
 	{
-		bool _disposed;
+		readonly string _path;
 
 		public MediaFile(string path)
 		{
-			Path = path;
-		}
-
-		public string Path { get; }
-
-		public Stream GetStream()
-		{
-			if (_disposed)
-			{
-				throw new ObjectDisposedException(nameof(MediaFile));
-			}
-			return File.OpenRead(Path);
+			_path = path;
 		}
 
 		/// <summary>
 		/// The photo's stream; the photos given here are stored upright, so there is nothing to
-		/// turn.
+		/// turn. The stream outlives Dispose.
 		/// </summary>
 		public Stream GetStreamWithImageRotatedForExternalStorage()
 		{
-			return GetStream();
+			return File.OpenRead(_path);
 		}
 
 		public void Dispose()
 		{
-			_disposed = true;
 		}
-	}
-
-	public interface IMedia
-	{
-		bool IsCameraAvailable { get; }
-
-		bool IsTakePhotoSupported { get; }
-
-		bool IsPickPhotoSupported { get; }
-
-		System.Threading.Tasks.Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
-
-		System.Threading.Tasks.Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
 	}
 }

@@ -10,10 +10,10 @@ namespace Plugin.Media
 {
 	public static class CrossMedia
 	{
-		public static IMedia Current { get; } = new MediaImplementation();
+		public static MediaImplementation Current { get; } = new MediaImplementation();
 	}
 
-	public class MediaImplementation : IMedia
+	public class MediaImplementation
 	{
 		public bool IsCameraAvailable => true;
 

@@ -17,9 +17,8 @@ namespace Servers
     public class StandInServer : IDisposable
     {
         HttpListener _Listener;
+        string _OrdersFolder;
 
-        public string BaseUrl { get; private set; }
-        public string OrdersFolder { get; private set; }
         public string DataFolder { get; private set; }
 
         // Where each request is reported; nowhere by default.
@@ -31,7 +30,7 @@ namespace Servers
         /// </summary>
         public string Start(string folder, int port = 0)
         {
-            OrdersFolder = Directory.CreateDirectory(Path.Combine(folder, "orders")).FullName;
+            _OrdersFolder = Directory.CreateDirectory(Path.Combine(folder, "orders")).FullName;
             DataFolder = Directory.CreateDirectory(Path.Combine(folder, "data")).FullName;
             if (port == 0)
             {
@@ -42,12 +41,12 @@ namespace Servers
                 probe.Stop();
             }
 
-            BaseUrl = $"http://127.0.0.1:{port}/";
+            var baseUrl = $"http://127.0.0.1:{port}/";
             _Listener = new HttpListener();
-            _Listener.Prefixes.Add(BaseUrl);
+            _Listener.Prefixes.Add(baseUrl);
             _Listener.Start();
             Task.Run(Listen);
-            return BaseUrl;
+            return baseUrl;
         }
 
         public void Stop()
@@ -100,7 +99,7 @@ namespace Servers
         void TakeOrder(HttpListenerResponse response, string body)
         {
             string problem = CheckOrder(body);
-            string file = Path.Combine(OrdersFolder, $"{DateTime.UtcNow:yyyyMMddHHmmssfff}-{Guid.NewGuid():N}.json");
+            string file = Path.Combine(_OrdersFolder, $"{DateTime.UtcNow:yyyyMMddHHmmssfff}-{Guid.NewGuid():N}.json");
             if (problem == null)
             {
                 File.WriteAllText(file, body);

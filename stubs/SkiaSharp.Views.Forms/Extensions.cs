@@ -15,14 +15,7 @@ namespace SkiaSharp.Views.Forms
 
 	public sealed class SKImageImageSource : ImageSource
 	{
-		public static readonly BindableProperty ImageProperty =
-			BindableProperty.Create(nameof(Image), typeof(SKImage), typeof(SKImageImageSource), default(SKImage));
-
-		public SKImage Image
-		{
-			get => (SKImage)GetValue(ImageProperty);
-			set => SetValue(ImageProperty, value);
-		}
+		public SKImage Image { get; set; }
 
 		public override bool IsEmpty => Image == null;
 	}

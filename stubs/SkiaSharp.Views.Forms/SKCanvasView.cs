@@ -8,14 +8,7 @@ namespace SkiaSharp.Views.Forms
 {
 	public class SKCanvasView : View
 	{
-		public static readonly BindableProperty EnableTouchEventsProperty =
-			BindableProperty.Create(nameof(EnableTouchEvents), typeof(bool), typeof(SKCanvasView), false);
-
-		public bool EnableTouchEvents
-		{
-			get => (bool)GetValue(EnableTouchEventsProperty);
-			set => SetValue(EnableTouchEventsProperty, value);
-		}
+		public bool EnableTouchEvents { get; set; }
 
 		public event EventHandler<SKPaintSurfaceEventArgs> PaintSurface;
 
@@ -71,9 +64,7 @@ namespace SkiaSharp.Views.Forms
 	public enum SKTouchAction
 	{
 		Pressed,
-		Moved,
-		Released,
-		Cancelled
+		Released
 	}
 
 	public class SKTouchEventArgs : EventArgs

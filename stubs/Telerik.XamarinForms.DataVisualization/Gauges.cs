@@ -10,48 +10,32 @@ namespace Telerik.XamarinForms.DataVisualization.Gauges
 {
 	public enum GaugeElementPosition
 	{
-		Start,
-		Center,
 		End
 	}
 
 	public enum GaugeBarIndicatorCap
 	{
-		Flat,
-		Oval,
-		ConcaveOval
+		Oval
 	}
 
 	[ContentProperty(nameof(Indicators))]
 	public class RadHorizontalGauge : View
 	{
-		public static readonly BindableProperty AxisProperty =
-			BindableProperty.Create(nameof(Axis), typeof(GaugeLinearAxis), typeof(RadHorizontalGauge), null,
-				propertyChanged: (b, o, n) => { if (n != null) SetInheritedBindingContext((BindableObject)n, b.BindingContext); });
-
 		public RadHorizontalGauge()
 		{
 			Indicators.CollectionChanged += OnIndicatorsChanged;
 		}
 
-		public GaugeLinearAxis Axis
-		{
-			get => (GaugeLinearAxis)GetValue(AxisProperty);
-			set => SetValue(AxisProperty, value);
-		}
+		public GaugeLinearAxis Axis { get; set; }
 
 		public ObservableCollection<GaugeIndicator> Indicators { get; } = new ObservableCollection<GaugeIndicator>();
 
 		/// <summary>
-		/// The axis and indicators take the gauge's binding context, as its children.
+		/// The indicators take the gauge's binding context, as its children.
 		/// </summary>
 		protected override void OnBindingContextChanged()
 		{
 			base.OnBindingContextChanged();
-			if (Axis != null)
-			{
-				SetInheritedBindingContext(Axis, BindingContext);
-			}
 			foreach (var indicator in Indicators)
 			{
 				SetInheritedBindingContext(indicator, BindingContext);
@@ -74,70 +58,21 @@ namespace Telerik.XamarinForms.DataVisualization.Gauges
 	{
 	}
 
-	public class GaugeLinearAxis : BindableObject
+	public class GaugeLinearAxis
 	{
-		public static readonly BindableProperty MinimumProperty =
-			BindableProperty.Create(nameof(Minimum), typeof(double), typeof(GaugeLinearAxis), 0.0);
+		public double Minimum { get; set; }
 
-		public static readonly BindableProperty MaximumProperty =
-			BindableProperty.Create(nameof(Maximum), typeof(double), typeof(GaugeLinearAxis), 100.0);
+		public double Maximum { get; set; }
 
-		public static readonly BindableProperty StrokeThicknessProperty =
-			BindableProperty.Create(nameof(StrokeThickness), typeof(double), typeof(GaugeLinearAxis), 1.0);
+		public double StrokeThickness { get; set; }
 
-		public static readonly BindableProperty ShowLabelsProperty =
-			BindableProperty.Create(nameof(ShowLabels), typeof(bool), typeof(GaugeLinearAxis), true);
+		public bool ShowLabels { get; set; }
 
-		public static readonly BindableProperty TickThicknessProperty =
-			BindableProperty.Create(nameof(TickThickness), typeof(double), typeof(GaugeLinearAxis), 1.0);
+		public double TickThickness { get; set; }
 
-		public static readonly BindableProperty TickLengthProperty =
-			BindableProperty.Create(nameof(TickLength), typeof(double), typeof(GaugeLinearAxis), 5.0);
+		public double TickLength { get; set; }
 
-		public static readonly BindableProperty TextColorProperty =
-			BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(GaugeLinearAxis), Color.Default);
-
-		public double Minimum
-		{
-			get => (double)GetValue(MinimumProperty);
-			set => SetValue(MinimumProperty, value);
-		}
-
-		public double Maximum
-		{
-			get => (double)GetValue(MaximumProperty);
-			set => SetValue(MaximumProperty, value);
-		}
-
-		public double StrokeThickness
-		{
-			get => (double)GetValue(StrokeThicknessProperty);
-			set => SetValue(StrokeThicknessProperty, value);
-		}
-
-		public bool ShowLabels
-		{
-			get => (bool)GetValue(ShowLabelsProperty);
-			set => SetValue(ShowLabelsProperty, value);
-		}
-
-		public double TickThickness
-		{
-			get => (double)GetValue(TickThicknessProperty);
-			set => SetValue(TickThicknessProperty, value);
-		}
-
-		public double TickLength
-		{
-			get => (double)GetValue(TickLengthProperty);
-			set => SetValue(TickLengthProperty, value);
-		}
-
-		public Color TextColor
-		{
-			get => (Color)GetValue(TextColorProperty);
-			set => SetValue(TextColorProperty, value);
-		}
+		public Color TextColor { get; set; }
 	}
 
 	public abstract class GaugeIndicator : BindableObject
@@ -154,77 +89,21 @@ namespace Telerik.XamarinForms.DataVisualization.Gauges
 
 	public class GaugeBarIndicator : GaugeIndicator
 	{
-		public static readonly BindableProperty FillProperty =
-			BindableProperty.Create(nameof(Fill), typeof(Color), typeof(GaugeBarIndicator), Color.Default);
+		public Color Fill { get; set; }
 
-		public static readonly BindableProperty StartCapProperty =
-			BindableProperty.Create(nameof(StartCap), typeof(GaugeBarIndicatorCap), typeof(GaugeBarIndicator), GaugeBarIndicatorCap.Flat);
+		public GaugeBarIndicatorCap StartCap { get; set; }
 
-		public static readonly BindableProperty EndCapProperty =
-			BindableProperty.Create(nameof(EndCap), typeof(GaugeBarIndicatorCap), typeof(GaugeBarIndicator), GaugeBarIndicatorCap.Flat);
+		public GaugeBarIndicatorCap EndCap { get; set; }
 
-		public static readonly BindableProperty StartThicknessProperty =
-			BindableProperty.Create(nameof(StartThickness), typeof(double), typeof(GaugeBarIndicator), 5.0);
+		public double StartThickness { get; set; }
 
-		public static readonly BindableProperty EndThicknessProperty =
-			BindableProperty.Create(nameof(EndThickness), typeof(double), typeof(GaugeBarIndicator), 5.0);
+		public double EndThickness { get; set; }
 
-		public static readonly BindableProperty PositionProperty =
-			BindableProperty.Create(nameof(Position), typeof(GaugeElementPosition), typeof(GaugeBarIndicator), GaugeElementPosition.Center);
+		public GaugeElementPosition Position { get; set; }
 
-		public static readonly BindableProperty IsOffsetRelativeProperty =
-			BindableProperty.Create(nameof(IsOffsetRelative), typeof(bool), typeof(GaugeBarIndicator), false);
+		public bool IsOffsetRelative { get; set; }
 
-		public static readonly BindableProperty AnimationSettingsProperty =
-			BindableProperty.Create(nameof(AnimationSettings), typeof(AnimationSettings), typeof(GaugeBarIndicator), null);
-
-		public Color Fill
-		{
-			get => (Color)GetValue(FillProperty);
-			set => SetValue(FillProperty, value);
-		}
-
-		public GaugeBarIndicatorCap StartCap
-		{
-			get => (GaugeBarIndicatorCap)GetValue(StartCapProperty);
-			set => SetValue(StartCapProperty, value);
-		}
-
-		public GaugeBarIndicatorCap EndCap
-		{
-			get => (GaugeBarIndicatorCap)GetValue(EndCapProperty);
-			set => SetValue(EndCapProperty, value);
-		}
-
-		public double StartThickness
-		{
-			get => (double)GetValue(StartThicknessProperty);
-			set => SetValue(StartThicknessProperty, value);
-		}
-
-		public double EndThickness
-		{
-			get => (double)GetValue(EndThicknessProperty);
-			set => SetValue(EndThicknessProperty, value);
-		}
-
-		public GaugeElementPosition Position
-		{
-			get => (GaugeElementPosition)GetValue(PositionProperty);
-			set => SetValue(PositionProperty, value);
-		}
-
-		public bool IsOffsetRelative
-		{
-			get => (bool)GetValue(IsOffsetRelativeProperty);
-			set => SetValue(IsOffsetRelativeProperty, value);
-		}
-
-		public AnimationSettings AnimationSettings
-		{
-			get => (AnimationSettings)GetValue(AnimationSettingsProperty);
-			set => SetValue(AnimationSettingsProperty, value);
-		}
+		public AnimationSettings AnimationSettings { get; set; }
 
 		public ObservableCollection<RadGradientStop> GradientStops { get; } = new ObservableCollection<RadGradientStop>();
 	}

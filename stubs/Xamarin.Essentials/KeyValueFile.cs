@@ -15,7 +15,7 @@ namespace Xamarin.Essentials
 		/// <summary>
 		/// Reads the file (one escaped "key=value" a line); a missing file is empty.
 		/// </summary>
-		public static Dictionary<string, string> Read(string name)
+		static Dictionary<string, string> Read(string name)
 		{
 			lock (_lock)
 			{

@@ -11,18 +11,12 @@ namespace Xamarin.Essentials
 {
 	public enum DistanceUnits
 	{
-		Kilometers,
-		Miles
+		Kilometers
 	}
 
 	public class Location
 	{
 		const double EarthRadiusKm = 6371.0;
-		const double KmPerMile = 1.609344;
-
-		public Location()
-		{
-		}
 
 		public Location(double latitude, double longitude)
 		{
@@ -30,12 +24,12 @@ namespace Xamarin.Essentials
 			Longitude = longitude;
 		}
 
-		public double Latitude { get; set; }
+		public double Latitude { get; }
 
-		public double Longitude { get; set; }
+		public double Longitude { get; }
 
 		/// <summary>
-		/// Great-circle (haversine) distance between two points.
+		/// Great-circle (haversine) distance between two points, in kilometres.
 		/// </summary>
 		public static double CalculateDistance(double latitudeStart, double longitudeStart, double latitudeEnd, double longitudeEnd, DistanceUnits units)
 		{
@@ -44,11 +38,8 @@ namespace Xamarin.Essentials
 			var dLon = ToRadians(longitudeEnd - longitudeStart);
 			var a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) +
 				Math.Cos(ToRadians(latitudeStart)) * Math.Cos(ToRadians(latitudeEnd)) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
-			var km = EarthRadiusKm * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
-			return units == DistanceUnits.Miles ? km / KmPerMile : km;
+			return EarthRadiusKm * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
 		}
-
-		public override string ToString() => $"Latitude: {Latitude}, Longitude: {Longitude}";
 	}
 
 	public static class Geocoding
@@ -62,7 +53,7 @@ namespace Xamarin.Essentials
 		{
 			var table = Postcodes();
 			var words = (address ?? string.Empty).Split(new[] { ' ', ',', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-			IEnumerable<Location> found = words.Where(table.ContainsKey).Select(w => new Location(table[w].Latitude, table[w].Longitude)).ToList();
+			IEnumerable<Location> found = words.Where(table.ContainsKey).Select(w => table[w]).ToList();
 			return Task.FromResult(found);
 		}
 

@@ -24,8 +24,6 @@ namespace Xamarin.Essentials
 
 	public class OpenFileRequest
 	{
-		public string Title { get; set; }
-
 		public ReadOnlyFile File { get; set; }
 	}
 
@@ -40,9 +38,25 @@ namespace Xamarin.Essentials
 			}
 		}
 
-		public string Body { get; set; }
+		public string Body { get; }
 
-		public List<string> Recipients { get; set; } = new List<string>();
+		public List<string> Recipients { get; } = new List<string>();
+	}
+
+	internal static class Request
+	{
+		/// <summary>
+		/// Adds the request to the stand-in's Requests and prints one line about it.
+		/// </summary>
+		public static Task Record<T>(List<T> requests, T request, string line)
+		{
+			lock (requests)
+			{
+				requests.Add(request);
+			}
+			Console.WriteLine(line);
+			return Task.CompletedTask;
+		}
 	}
 
 	public static class Launcher
@@ -50,15 +64,8 @@ namespace Xamarin.Essentials
 		/// <summary>The full paths of the files asked to be opened.</summary>
 		public static List<string> Requests { get; } = new List<string>();
 
-		public static Task OpenAsync(OpenFileRequest request)
-		{
-			lock (Requests)
-			{
-				Requests.Add(request.File.FullPath);
-			}
-			Console.WriteLine($"Launcher: open file {request.File.FullPath}");
-			return Task.CompletedTask;
-		}
+		public static Task OpenAsync(OpenFileRequest request) =>
+			Request.Record(Requests, request.File.FullPath, $"Launcher: open file {request.File.FullPath}");
 	}
 
 	public static class Browser
@@ -66,15 +73,8 @@ namespace Xamarin.Essentials
 		/// <summary>The addresses asked to be opened.</summary>
 		public static List<string> Requests { get; } = new List<string>();
 
-		public static Task OpenAsync(string uri, BrowserLaunchMode launchMode)
-		{
-			lock (Requests)
-			{
-				Requests.Add(uri);
-			}
-			Console.WriteLine($"Browser: open {uri} ({launchMode})");
-			return Task.CompletedTask;
-		}
+		public static Task OpenAsync(string uri, BrowserLaunchMode launchMode) =>
+			Request.Record(Requests, uri, $"Browser: open {uri} ({launchMode})");
 	}
 
 	/// <summary>Thrown where the device lacks a feature; nothing here throws it.</summary>
@@ -87,14 +87,8 @@ namespace Xamarin.Essentials
 		/// <summary>The numbers asked to be dialled.</summary>
 		public static List<string> Requests { get; } = new List<string>();
 
-		public static void Open(string number)
-		{
-			lock (Requests)
-			{
-				Requests.Add(number);
-			}
-			Console.WriteLine($"PhoneDialer: call {number}");
-		}
+		public static void Open(string number) =>
+			Request.Record(Requests, number, $"PhoneDialer: call {number}");
 	}
 
 	public static class Sms
@@ -102,14 +96,7 @@ namespace Xamarin.Essentials
 		/// <summary>The messages asked to be composed.</summary>
 		public static List<SmsMessage> Requests { get; } = new List<SmsMessage>();
 
-		public static Task ComposeAsync(SmsMessage message)
-		{
-			lock (Requests)
-			{
-				Requests.Add(message);
-			}
-			Console.WriteLine($"Sms: to {string.Join(", ", message.Recipients)}: {message.Body}");
-			return Task.CompletedTask;
-		}
+		public static Task ComposeAsync(SmsMessage message) =>
+			Request.Record(Requests, message, $"Sms: to {string.Join(", ", message.Recipients)}: {message.Body}");
 	}
 }

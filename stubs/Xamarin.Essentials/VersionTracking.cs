@@ -1,8 +1,5 @@
 // Stand-in for Xamarin.Essentials VersionTracking: the launches are recorded in a file under
 // the app data folder.
-using System;
-using System.Collections.Generic;
-
 namespace Xamarin.Essentials
 {
 	public static class VersionTracking
@@ -10,7 +7,7 @@ namespace Xamarin.Essentials
 		const string FileName = "versiontracking.txt";
 		const string LaunchedKey = "launched";
 
-		static readonly Dictionary<string, bool> _firstLaunchEver = new Dictionary<string, bool>();
+		static bool? _firstLaunchEver;
 
 		/// <summary>
 		/// Records this launch in the app data folder; the launch is the first ever when no
@@ -18,31 +15,23 @@ namespace Xamarin.Essentials
 		/// </summary>
 		public static void Track()
 		{
-			var folder = FileSystem.AppDataDirectory;
-			lock (_firstLaunchEver)
-			{
-				_firstLaunchEver[folder] = KeyValueFile.Get(FileName, LaunchedKey) == null;
-				KeyValueFile.Set(FileName, LaunchedKey, AppInfo.VersionString);
-			}
+			_firstLaunchEver = KeyValueFile.Get(FileName, LaunchedKey) == null;
+			KeyValueFile.Set(FileName, LaunchedKey, bool.TrueString);
 		}
 
 		/// <summary>
 		/// True when no launch was recorded in the app data folder before this one; the first
-		/// question in a folder tracks the launch.
+		/// question tracks the launch when nothing did yet.
 		/// </summary>
 		public static bool IsFirstLaunchEver
 		{
 			get
 			{
-				var folder = FileSystem.AppDataDirectory;
-				lock (_firstLaunchEver)
+				if (_firstLaunchEver == null)
 				{
-					if (!_firstLaunchEver.ContainsKey(folder))
-					{
-						Track();
-					}
-					return _firstLaunchEver[folder];
+					Track();
 				}
+				return _firstLaunchEver.Value;
 			}
 		}
 	}

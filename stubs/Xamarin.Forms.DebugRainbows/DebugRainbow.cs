@@ -6,9 +6,5 @@ namespace Xamarin.Forms.DebugRainbows
 	{
 		public static readonly BindableProperty ShowColorsProperty =
 			BindableProperty.CreateAttached("ShowColors", typeof(bool), typeof(DebugRainbow), false);
-
-		public static bool GetShowColors(BindableObject bindable) => (bool)bindable.GetValue(ShowColorsProperty);
-
-		public static void SetShowColors(BindableObject bindable, bool value) => bindable.SetValue(ShowColorsProperty, value);
 	}
 }

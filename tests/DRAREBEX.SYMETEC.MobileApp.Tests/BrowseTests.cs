@@ -4,7 +4,6 @@ using System.Linq;
 using DRAREBEX.SYMETEC.MobileApp.BrandFiles;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.ColorDetailViews;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorDetails;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorFamilies;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.Search;
@@ -24,12 +23,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         /// <summary>A first run through the welcome and a living-room project to Home, then the "all colours" tile.</summary>
         static Phone PhoneAtColorFamilies()
         {
-            var phone = StartTests.NewPhone();
-            phone.Start();
-            phone.Do("tap Skip");
-            phone.Do("tap Living room");
-            phone.Do("tap Select a project");
-            Assert.IsType<HomePage>(phone.CurrentPage);
+            var phone = StartTests.PhoneAtHome("Living room");
             phone.Do("tap All");
             Assert.IsType<ColorFamilyPage>(phone.CurrentPage);
             return phone;

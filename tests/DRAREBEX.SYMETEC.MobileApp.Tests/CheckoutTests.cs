@@ -31,11 +31,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         {
             Environment.SetEnvironmentVariable("ORDER_API_ENDPOINT", _Server.Start(_Folder));
             ShippingInfo.Instance.Clear();
-            _Phone = StartTests.NewPhone();
-            _Phone.Start();
-            _Phone.Do("tap Skip");
-            _Phone.Do("tap Living room");
-            _Phone.Do("tap Select a project");
+            _Phone = StartTests.PhoneAtHome("Living room");
             var colors = Globals.DataStore.AllColors.Take(2).Select(c => new ViewColor(c)).ToList();
             CartHelper.AddUpdateColor(colors[0], ProductType.Chips, "FromColorDetail", 3);
             _Phone.Do("wait");

@@ -1,5 +1,4 @@
 using System.IO;
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.ColorDetails;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.Collections;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels;
@@ -12,12 +11,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         [Fact]
         public void HomeShowsTheTrends_ATrendAndACuratedCollectionOpenWithTheirColoursNamesAndDescriptions_AColourOpensItsDetail()
         {
-            var phone = StartTests.NewPhone();
-            phone.Start();
-            phone.Do("tap Skip");
-            phone.Do("tap Kitchen");
-            phone.Do("tap Select a project");
-            Assert.IsType<HomePage>(phone.CurrentPage);
+            var phone = StartTests.PhoneAtHome("Kitchen");
             // with both trends and curated collections in the data, the strip shows the styles
             Assert.Contains("Plan your project\nIndustrial\nWarm Traditional", phone.Screen.Replace("\r", ""));
 

@@ -19,14 +19,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         /// <summary>A phone at Home on a fresh data folder whose profile holds the given project and favourite colour ids.</summary>
         static Phone PhoneAtHome(string projectType, params int[] favourites)
         {
-            var phone = StartTests.NewPhone();
             var user = new User { ProjectType = projectType, AllowAnalytics = true, DateToShowRatingModal = DateTime.UtcNow.AddDays(30) };
             foreach (var id in favourites)
                 user.MyColors.Add(new UserColor(id));
-            JsonFileHelper.SaveFile("user.json", user);
-            phone.Start();
-            Assert.IsType<HomePage>(phone.CurrentPage);
-            return phone;
+            return StartTests.PhoneAtHome(user);
         }
 
         static Color Find(string number) => Globals.DataStore.AllColors.Single(c => c.ColorNumber == number);

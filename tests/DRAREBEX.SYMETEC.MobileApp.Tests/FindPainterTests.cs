@@ -15,11 +15,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         [Fact]
         public void FindPainter_DisclaimerOnce_PostcodeSearchesByDistanceOrExactPostcode_CallAndSmsThePainter()
         {
-            var phone = StartTests.NewPhone();
-            phone.Start();
-            phone.Do("tap Skip");
-            phone.Do("tap Bedroom");
-            phone.Do("tap Select a project");
+            var phone = StartTests.PhoneAtHome("Bedroom");
 
             // the disclaimer comes first
             phone.Do("tap Find a painter");

@@ -22,14 +22,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         [Fact]
         public void MatchFromPhoto_TouchShowsNearestCatalogueColourByCiede2000_CardOpensItsDetail()
         {
-            var phone = StartTests.NewPhone();
+            var phone = StartTests.PhoneAtHome("Bedroom");
             var photo = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "photo.png");
             try
             {
-                phone.Start();
-                phone.Do("tap Skip");
-                phone.Do("tap Bedroom");
-                phone.Do("tap Select a project");
                 phone.Do("tap Match a colour");
                 Assert.IsType<MatchPage>(phone.CurrentPage);
 

@@ -30,19 +30,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         /// </summary>
         static Phone PhoneAtHome(DateTime dateToShowRatingModal, params ProductType[] samples)
         {
-            var phone = StartTests.NewPhone();
-            JsonFileHelper.SaveFile("user.json", new User { ProjectType = "All", AllowAnalytics = true, DateToShowRatingModal = dateToShowRatingModal });
             var order = new Order();
             foreach (var sample in samples)
                 order.AddProductForColor("DRAREBEX1001-1", "First", sample);
-            JsonFileHelper.SaveFile("order.json", order);
-            phone.Start();
-            Assert.IsType<HomePage>(phone.CurrentPage);
-            return phone;
+            return StartTests.PhoneAtHome(new User { ProjectType = "All", AllowAnalytics = true, DateToShowRatingModal = dateToShowRatingModal }, order);
         }
 
         /// <summary>The address the shown web page loads.</summary>
-        static string ShownUrl(Phone phone)
+        internal static string ShownUrl(Phone phone)
         {
             var page = Assert.IsType<WebViewPage>(phone.CurrentPage);
             return Assert.IsType<UrlWebViewSource>(page.FindByName<WebView>("webView").Source).Url;

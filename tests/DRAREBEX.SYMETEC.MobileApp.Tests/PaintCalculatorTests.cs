@@ -1,7 +1,5 @@
-using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.PaintCalculator.Pages;
-using Xamarin.Forms;
 using Xunit;
 
 namespace DRAREBEX.SYMETEC.MobileApp.Tests
@@ -11,11 +9,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         [Fact]
         public void Wizard_FromHomeAndMenu_GivesTheCalculatorsResultsForTwoRooms()
         {
-            var phone = StartTests.NewPhone();
-            phone.Start();
-            phone.Do("tap Skip");
-            phone.Do("tap Bedroom");
-            phone.Do("tap Select a project");
+            var phone = StartTests.PhoneAtHome("Bedroom");
 
             // Room 1 from Home's tool card: a step without a choice does not go on.
             phone.Do("tap Paint calculator");
@@ -63,8 +57,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
 
             // "Where to buy" opens the store locator page.
             phone.Do("tap Where to buy");
-            var web = Assert.IsType<WebViewPage>(phone.CurrentPage);
-            Assert.Equal("https://www.norbenex.example/store-locator", ((UrlWebViewSource)web.FindByName<WebView>("webView").Source).Url);
+            Assert.Equal("https://www.norbenex.example/store-locator", MenuTests.ShownUrl(phone));
             Assert.Empty(phone.Errors);
         }
     }

@@ -41,7 +41,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             return app;
         }
 
-        static IEnumerable<Element> Descendants(Element root)
+        internal static IEnumerable<Element> Descendants(Element root)
         {
             foreach (Element child in ((IElementController)root).LogicalChildren)
             {

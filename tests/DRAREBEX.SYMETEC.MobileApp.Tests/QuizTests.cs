@@ -6,7 +6,6 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.VirtualConsult;
 using Newtonsoft.Json.Linq;
 using Telerik.XamarinForms.DataVisualization.Gauges;
-using Xamarin.Forms;
 using Xunit;
 
 namespace DRAREBEX.SYMETEC.MobileApp.Tests
@@ -37,8 +36,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                 Assert.Contains("analytics: quiz_" + (direction == "right" ? "like" : "dislike") + "_color", phone.Do("swipe " + direction));
             Assert.Equal(5, Globals.DataStore.UserInfo.LikedColors.Count);
             Assert.Equal(2, Globals.DataStore.UserInfo.DislikedColors.Count);
-            var quiz = Find(Xamarin.Forms.Application.Current.MainPage).OfType<VirtualConsultPage>().Single();
-            var gauge = Find(quiz).OfType<RadHorizontalGauge>().Single();
+            var quiz = PrimerTests.Descendants(Xamarin.Forms.Application.Current.MainPage).OfType<VirtualConsultPage>().Single();
+            var gauge = PrimerTests.Descendants(quiz).OfType<RadHorizontalGauge>().Single();
             Assert.Equal(0.7, gauge.Indicators[1].Value, 3);
 
             phone.Do("tap Continue");
@@ -65,14 +64,6 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             foreach (var id in palette)
                 Assert.Contains(Globals.DataStore.AllColors.Single(c => c.ColorID == id).ColorName, myColors);
             Assert.Empty(phone.Errors);
-        }
-
-        static System.Collections.Generic.IEnumerable<Element> Find(Element element)
-        {
-            yield return element;
-            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
-                foreach (var found in Find(child))
-                    yield return found;
         }
     }
 }

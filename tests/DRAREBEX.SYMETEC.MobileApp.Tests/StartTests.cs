@@ -3,11 +3,13 @@ using System.IO;
 using System.Linq;
 using Android.App;
 using DRAREBEX.Mobile.FeatureToggling.Interfaces;
+using DRAREBEX.SYMETEC.MobileApp.BrandFiles;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.DependencyServices;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Interfaces;
 using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages;
+using DRAREBEX.SYMETEC.MobileApp.Models.Classes;
 using Device;
 using Xamarin.Forms;
 using Xunit;
@@ -19,13 +21,37 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         /// <summary>
         /// A phone with an empty app data folder (HOME and ESSENTIALS_APP_DATA moved to a new temp folder).
         /// </summary>
-        internal static Phone NewPhone(TextWriter output = null)
+        internal static Phone NewPhone()
         {
             var folder = Path.Combine(Path.GetTempPath(), "colorpoc-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("HOME", folder);
             Environment.SetEnvironmentVariable("ESSENTIALS_APP_DATA", folder);
-            return new Phone(output ?? TextWriter.Null);
+            return new Phone(TextWriter.Null);
+        }
+
+        /// <summary>A first run through the welcome (Skip) and the choice of <paramref name="room"/> to Home.</summary>
+        internal static Phone PhoneAtHome(string room)
+        {
+            var phone = NewPhone();
+            phone.Start();
+            phone.Do("tap Skip");
+            phone.Do("tap " + room);
+            phone.Do("tap Select a project");
+            Assert.IsType<HomePage>(phone.CurrentPage);
+            return phone;
+        }
+
+        /// <summary>A phone started at Home on a fresh data folder holding this profile (user.json) and, when given, this cart (order.json).</summary>
+        internal static Phone PhoneAtHome(User user, Order order = null)
+        {
+            var phone = NewPhone();
+            JsonFileHelper.SaveFile("user.json", user);
+            if (order != null)
+                JsonFileHelper.SaveFile("order.json", order);
+            phone.Start();
+            Assert.IsType<HomePage>(phone.CurrentPage);
+            return phone;
         }
 
         [Fact]

@@ -45,11 +45,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
         [Fact]
         public void LaterRun_GoesStraightToHome_WithTheUserAndTheCartAsLeft()
         {
-            var phone = StartTests.NewPhone();
-            phone.Start();
-            phone.Do("tap Skip");
-            phone.Do("tap Bedroom");
-            phone.Do("tap Select a project");
+            StartTests.PhoneAtHome("Bedroom");
             Globals.DataStore.CurrentOrder.AddProductForColor("DRAREBEX1001-1", "First", ProductType.Adhesive);
 
             // a second start of the app on the same app data folder (HOME and ESSENTIALS_APP_DATA stay set)

@@ -6,15 +6,11 @@ using Android.OS;
 
 namespace Android.App
 {
-	public class Activity : ContextWrapper
+	public class Activity : Context
 	{
-		public Intent Intent { get; set; }
-
 		public bool IsFinishing { get; internal set; }
 
 		public bool IsDestroyed { get; internal set; }
-
-		public override Context ApplicationContext => Application.Context;
 
 		protected virtual void OnCreate(Bundle savedInstanceState)
 		{
@@ -34,10 +30,6 @@ namespace Android.App
 		}
 
 		protected virtual void OnResume()
-		{
-		}
-
-		protected virtual void OnPause()
 		{
 		}
 
@@ -66,8 +58,6 @@ namespace Android.App
 		internal void PerformRestart() => OnRestart();
 
 		internal void PerformResume() => OnResume();
-
-		internal void PerformPause() => OnPause();
 
 		internal void PerformStop() => OnStop();
 

@@ -1,6 +1,6 @@
 // Stand-in for Android's ActivityThread / activity manager: creates the app's [Application] class and runs
 // OnCreate, launches activities (the [Activity(MainLauncher = true)] one first) through their lifecycle on the
-// main loop, keeps the back stack (NoHistory activities leave it when another starts), and records the intents
+// main loop, keeps the back stack (NoHistory activities leave it when another starts), and reports the intents
 // meant for other apps (share sheets, viewers).
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,6 @@ namespace Android.App
 	public static class ActivityThread
 	{
 		static readonly List<Activity> s_stack = new List<Activity>();
-		static readonly List<Intent> s_sentIntents = new List<Intent>();
 
 		public static Application Application { get; private set; }
 
@@ -24,21 +23,18 @@ namespace Android.App
 
 		public static Activity ResumedActivity { get; private set; }
 
-		/// <summary>Intents started for other apps (no activity of this app handles them).</summary>
-		public static IReadOnlyList<Intent> SentIntents => s_sentIntents.AsReadOnly();
-
 		public static event EventHandler<Intent> IntentSent;
 
 		public static event EventHandler<Activity> ActivityCreated;
 
 		public static event EventHandler<Activity> ActivityResumed;
 
-		/// <summary>Creates the app's [Application] class through its (IntPtr, JniHandleOwnership) constructor and runs OnCreate.</summary>
+		/// <summary>Creates the app's [Application] class through its (IntPtr, JniHandleOwnership) constructor (which makes it
+		/// Application.Context) and runs OnCreate.</summary>
 		public static Application BindApplication(Assembly app)
 		{
 			var type = app.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Application).IsAssignableFrom(t)) ?? typeof(Application);
 			Application = (Application)Activator.CreateInstance(type, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
-			global::Android.App.Application.Context = Application;
 			AndroidManifest.Load();
 			Application.OnCreate();
 			return Application;
@@ -59,7 +55,6 @@ namespace Android.App
 			foreach (var activity in s_stack.ToArray().Reverse())
 				Destroy(activity);
 			s_stack.Clear();
-			s_sentIntents.Clear();
 			ResumedActivity = null;
 			Application = null;
 			global::Android.App.Application.Context = null;
@@ -69,7 +64,6 @@ namespace Android.App
 		{
 			if (intent.Component == null)
 			{
-				s_sentIntents.Add(intent);
 				IntentSent?.Invoke(null, intent);
 				return;
 			}
@@ -92,13 +86,9 @@ namespace Android.App
 
 			var previous = ResumedActivity;
 			if (previous != null)
-			{
-				previous.PerformPause();
 				ResumedActivity = null;
-			}
 
 			var activity = (Activity)Activator.CreateInstance(intent.Component);
-			activity.Intent = intent;
 			s_stack.Add(activity);
 			ActivityCreated?.Invoke(null, activity);
 			activity.PerformCreate(null);
@@ -146,7 +136,6 @@ namespace Android.App
 			activity.IsFinishing = true;
 			if (ResumedActivity == activity)
 			{
-				activity.PerformPause();
 				activity.PerformStop();
 				ResumedActivity = null;
 			}

@@ -5,15 +5,10 @@ using Android.Runtime;
 
 namespace Android.App
 {
-	public class Application : ContextWrapper
+	public class Application : Context
 	{
 		/// <summary>The running application (set when the phone creates it).</summary>
 		public static Context Context { get; internal set; }
-
-		public Application()
-		{
-			Context = this;
-		}
 
 		public Application(IntPtr javaReference, JniHandleOwnership transfer)
 		{

@@ -8,21 +8,11 @@ namespace Android.App
 	public sealed class ApplicationAttribute : Attribute
 	{
 		public bool Debuggable { get; set; }
-
-		public string Label { get; set; }
-
-		public string Icon { get; set; }
-
-		public string Theme { get; set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class ActivityAttribute : Attribute
 	{
-		public string Label { get; set; }
-
-		public string Icon { get; set; }
-
 		public string Theme { get; set; }
 
 		public bool MainLauncher { get; set; }

@@ -18,18 +18,14 @@ namespace Android.Content.PM
 			var manifest = AndroidManifest.Load();
 			if (packageName != manifest.PackageName)
 				throw new NameNotFoundException(packageName);
-			return new PackageInfo { PackageName = manifest.PackageName, VersionName = manifest.VersionName, VersionCode = manifest.VersionCode };
+			return new PackageInfo { VersionName = manifest.VersionName, VersionCode = manifest.VersionCode };
 		}
 	}
 
 	public class PackageInfo : Java.Lang.Object
 	{
-		public string PackageName { get; set; }
-
 		public string VersionName { get; set; }
 
 		public int VersionCode { get; set; }
-
-		public long LongVersionCode => VersionCode;
 	}
 }

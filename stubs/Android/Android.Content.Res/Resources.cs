@@ -18,8 +18,6 @@ namespace Android.Content.Res
 		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics
 		{
 			Density = (float)Xamarin.Forms.Platform.Android.AndroidDeviceInfo.Density,
-			WidthPixels = 1080,
-			HeightPixels = 2340,
 		};
 	}
 
@@ -52,9 +50,5 @@ namespace Android.Util
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		public float Density { get; set; }
-
-		public int WidthPixels { get; set; }
-
-		public int HeightPixels { get; set; }
 	}
 }

@@ -38,9 +38,7 @@ namespace Android.Content
 			if (s_loaded != null && s_loaded.Assembly == assembly)
 				return s_loaded;
 
-			XDocument document;
-			using (var stream = assembly.GetManifestResourceStream("AndroidManifest.xml"))
-				document = XDocument.Load(stream);
+			var document = Read(assembly, "AndroidManifest.xml");
 			var root = document.Root;
 			s_loaded = new AndroidManifest
 			{
@@ -71,19 +69,20 @@ namespace Android.Content
 		{
 			var resource = Assembly.GetManifestResourceNames()
 				.FirstOrDefault(n => n.StartsWith("Resources/" + type + "/", StringComparison.Ordinal) && Path.GetFileNameWithoutExtension(n) == name);
-			if (resource == null)
-				return null;
-			using (var stream = Assembly.GetManifestResourceStream(resource))
-				return XDocument.Load(stream);
+			return resource == null ? null : Read(Assembly, resource);
 		}
 
 		/// <summary>The &lt;style&gt; elements of the app's Resources/values*/ files.</summary>
 		public IEnumerable<XElement> Styles()
 		{
-			foreach (var resource in Assembly.GetManifestResourceNames().Where(n => n.StartsWith("Resources/values", StringComparison.Ordinal)))
-				using (var stream = Assembly.GetManifestResourceStream(resource))
-					foreach (var style in XDocument.Load(stream).Root.Elements("style"))
-						yield return style;
+			return Assembly.GetManifestResourceNames().Where(n => n.StartsWith("Resources/values", StringComparison.Ordinal))
+				.SelectMany(resource => Read(Assembly, resource).Root.Elements("style"));
+		}
+
+		static XDocument Read(Assembly assembly, string resource)
+		{
+			using (var stream = assembly.GetManifestResourceStream(resource))
+				return XDocument.Load(stream);
 		}
 
 		/// <summary>The name of a resource id from the app's generated Resource class (e.g. Resource.Xml).</summary>

@@ -1,6 +1,5 @@
-// Stand-in for Android.Content.Context and ContextWrapper: the app's package (from its AndroidManifest.xml), its
+// Stand-in for Android.Content.Context: the app's package (from its AndroidManifest.xml), its
 // resources, assets and folders, and starting activities (handed to this stand-in's ActivityThread).
-using System;
 using Android.App;
 using Android.Content.PM;
 using Android.Content.Res;
@@ -25,11 +24,5 @@ namespace Android.Content
 		public virtual Java.IO.File CacheDir => new Java.IO.File(Xamarin.Essentials.FileSystem.CacheDirectory);
 
 		public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent);
-
-		public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
-	}
-
-	public class ContextWrapper : Context
-	{
 	}
 }

@@ -8,10 +8,6 @@ namespace Android.Content
 	public enum ActivityFlags
 	{
 		GrantReadUriPermission = 1,
-		GrantWriteUriPermission = 2,
-		NoHistory = 1073741824,
-		NewTask = 268435456,
-		ClearTop = 67108864,
 	}
 
 	public class Intent : Java.Lang.Object
@@ -22,10 +18,6 @@ namespace Android.Content
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
-
-		public Intent()
-		{
-		}
 
 		public Intent(string action)
 		{
@@ -71,8 +63,6 @@ namespace Android.Content
 			Extras.Values[name] = value;
 			return this;
 		}
-
-		public string GetStringExtra(string name) => Extras.Get(name)?.ToString();
 
 		public override string ToString()
 		{

@@ -1,5 +1,5 @@
 // Stand-in for Android.Graphics: Color (ARGB), Bitmap (pixels held in a SkiaSharp SKBitmap; Compress encodes with
-// SkiaSharp), Canvas (draws into a bitmap through SkiaSharp), Outline, and the drawables GradientDrawable and Drawable.
+// SkiaSharp), Canvas (what views draw on; no view draws here), Outline, and the drawables GradientDrawable and Drawable.
 using System;
 using System.IO;
 using SkiaSharp;
@@ -20,25 +20,9 @@ namespace Android.Graphics
 
 		public int ToArgb { get; }
 
-		public byte A => (byte)((ToArgb >> 24) & 0xff);
-
-		public byte R => (byte)((ToArgb >> 16) & 0xff);
-
-		public byte G => (byte)((ToArgb >> 8) & 0xff);
-
-		public byte B => (byte)(ToArgb & 0xff);
-
 		public static Color Transparent => new Color(0);
 
-		public static Color Black => new Color(0, 0, 0, 255);
-
-		public static Color White => new Color(255, 255, 255, 255);
-
-		public static Color Argb(int alpha, int red, int green, int blue) => new Color((byte)red, (byte)green, (byte)blue, (byte)alpha);
-
 		public static implicit operator int(Color color) => color.ToArgb;
-
-		public override string ToString() => "#" + ((uint)ToArgb).ToString("X8");
 	}
 
 	public class Bitmap : Java.Lang.Object
@@ -46,8 +30,6 @@ namespace Android.Graphics
 		public enum CompressFormat
 		{
 			Jpeg,
-			Png,
-			Webp,
 		}
 
 		internal Bitmap(SKBitmap pixels)
@@ -56,18 +38,11 @@ namespace Android.Graphics
 		}
 
 		/// <summary>The pixels, as SkiaSharp holds them.</summary>
-		public SKBitmap Pixels { get; }
-
-		public int Width => Pixels.Width;
-
-		public int Height => Pixels.Height;
-
-		public static Bitmap CreateBitmap(int width, int height) => new Bitmap(new SKBitmap(width, height));
+		SKBitmap Pixels { get; }
 
 		public bool Compress(CompressFormat format, int quality, Stream stream)
 		{
-			var skFormat = format == CompressFormat.Png ? SKEncodedImageFormat.Png : format == CompressFormat.Webp ? SKEncodedImageFormat.Webp : SKEncodedImageFormat.Jpeg;
-			using (var data = Pixels.Encode(skFormat, quality))
+			using (var data = Pixels.Encode(SKEncodedImageFormat.Jpeg, quality))
 			{
 				if (data == null)
 					return false;
@@ -100,14 +75,6 @@ namespace Android.Graphics
 
 	public class Canvas : Java.Lang.Object
 	{
-		public Canvas(Bitmap bitmap)
-		{
-			Surface = new SKCanvas(bitmap.Pixels);
-		}
-
-		public SKCanvas Surface { get; }
-
-		public void DrawColor(Color color) => Surface.Clear(new SKColor((uint)color.ToArgb));
 	}
 
 	public class Outline : Java.Lang.Object
@@ -130,23 +97,11 @@ namespace Android.Graphics.Drawables
 	{
 	}
 
-	public class ColorDrawable : Drawable
-	{
-		public ColorDrawable(Color color)
-		{
-			Color = color;
-		}
-
-		public Color Color { get; set; }
-	}
-
 	public class GradientDrawable : Drawable
 	{
 		public Color Color { get; private set; }
 
 		public float[] CornerRadii { get; private set; }
-
-		public float CornerRadius { get; set; }
 
 		public void SetColor(Color color) => Color = color;
 

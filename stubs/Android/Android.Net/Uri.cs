@@ -12,12 +12,6 @@ namespace Android.Net
 
 		public static Uri Parse(string uriString) => new Uri(uriString);
 
-		public string Scheme => _text.Contains(":") ? _text.Substring(0, _text.IndexOf(':')) : null;
-
-		public string Authority => new System.Uri(_text).Authority;
-
-		public string Path => new System.Uri(_text).AbsolutePath;
-
 		public override string ToString() => _text;
 	}
 }

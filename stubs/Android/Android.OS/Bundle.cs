@@ -11,8 +11,6 @@ namespace Android.OS
 
 		public void PutString(string key, string value) => Values[key] = value;
 
-		public string GetString(string key) => Values.TryGetValue(key, out var value) ? value as string : null;
-
 		public object Get(string key) => Values.TryGetValue(key, out var value) ? value : null;
 	}
 

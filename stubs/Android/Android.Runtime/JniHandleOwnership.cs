@@ -1,14 +1,11 @@
-// Stand-in for Android.Runtime: JniHandleOwnership (passed to the constructors Android calls), ResourceIdManager
-// (called by the generated Resource class), RegisterAttribute and PreserveAttribute.
-using System;
+// Stand-in for Android.Runtime: JniHandleOwnership (passed to the constructors Android calls) and ResourceIdManager
+// (called by the generated Resource class).
 
 namespace Android.Runtime
 {
 	public enum JniHandleOwnership
 	{
 		DoNotTransfer = 0,
-		TransferLocalRef = 1,
-		TransferGlobalRef = 2,
 	}
 
 	public static class ResourceIdManager
@@ -18,26 +15,12 @@ namespace Android.Runtime
 		{
 		}
 	}
-
-	[AttributeUsage(AttributeTargets.All)]
-	public sealed class PreserveAttribute : Attribute
-	{
-		public bool AllMembers { get; set; }
-	}
 }
 
 namespace Android
 {
-	/// <summary>Stand-in for the platform's own Android.Resource ids.</summary>
-	public partial class Resource
+	/// <summary>Stand-in for the platform's own Android.Resource ids (the app names the class, no id).</summary>
+	public class Resource
 	{
-		public partial class Attribute
-		{
-		}
-
-		public partial class Id
-		{
-			public const int Content = 16908290;
-		}
 	}
 }

@@ -1,7 +1,5 @@
 // Stand-in for Android.Views (View, ViewGroup, ViewOutlineProvider) and Android.Widget (TextView, Button,
 // LinearLayout, FrameLayout): the native view objects renderers and effects work on, holding what is set on them.
-using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -56,25 +54,19 @@ namespace Android.Views
 		}
 	}
 
+	/// <summary>No renderer builds a native view tree here, so a group has no children.</summary>
 	public class ViewGroup : View
 	{
-		readonly List<View> _children = new List<View>();
-
 		public ViewGroup(Context context) : base(context)
 		{
 		}
 
-		public int ChildCount => _children.Count;
+		public int ChildCount => 0;
 
-		public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
-
-		public void AddView(View child) => _children.Add(child);
+		public View GetChildAt(int index) => null;
 
 		protected virtual void DispatchDraw(Canvas canvas)
 		{
-			foreach (var child in _children)
-				if (child is ViewGroup group)
-					group.DispatchDraw(canvas);
 		}
 
 		public class LayoutParams : Java.Lang.Object
@@ -115,8 +107,6 @@ namespace Android.Widget
 		public TextView(Context context) : base(context)
 		{
 		}
-
-		public string Text { get; set; }
 	}
 
 	public class Button : TextView

@@ -1,5 +1,5 @@
 // Stand-in for AndroidX: ShareCompat.IntentBuilder (builds the share-sheet intent), FileProvider.GetUriForFile
-// (content:// URIs for files under a path that the app's <provider> declares in its paths XML, else
+// (content:// URIs for files under a cache path that the app's <provider> declares in its paths XML, else
 // IllegalArgumentException as on a phone), MenuItemImpl, and the AppCompat/Core namespaces the code imports.
 using System;
 using System.IO;
@@ -45,8 +45,6 @@ namespace AndroidX.Core.App
 				return this;
 			}
 
-			public Intent Intent => _intent;
-
 			public Intent CreateChooserIntent()
 			{
 				var chooser = new Intent(Intent.ActionChooser);
@@ -79,21 +77,9 @@ namespace AndroidX.Core.Content
 				throw new Java.Lang.IllegalArgumentException("Missing android.support.FILE_PROVIDER_PATHS meta-data");
 
 			var target = Path.GetFullPath(file.Path);
-			foreach (var root in paths.Root.Elements())
+			foreach (var root in paths.Root.Elements("cache-path"))
 			{
-				string baseDir;
-				switch (root.Name.LocalName)
-				{
-					case "cache-path":
-						baseDir = Xamarin.Essentials.FileSystem.CacheDirectory;
-						break;
-					case "files-path":
-						baseDir = Xamarin.Essentials.FileSystem.AppDataDirectory;
-						break;
-					default:
-						continue;
-				}
-				var rootDir = Path.GetFullPath(Path.Combine(baseDir, (string)root.Attribute("path") ?? "."));
+				var rootDir = Path.GetFullPath(Path.Combine(Xamarin.Essentials.FileSystem.CacheDirectory, (string)root.Attribute("path") ?? "."));
 				var relative = Path.GetRelativePath(rootDir, target);
 				if (relative.StartsWith("..", StringComparison.Ordinal) || Path.IsPathRooted(relative))
 					continue;
@@ -109,13 +95,6 @@ namespace AndroidX.AppCompat.View.Menu
 	public class MenuItemImpl : Java.Lang.Object
 	{
 		public bool IsChecked { get; set; }
-	}
-}
-
-namespace AndroidX.AppCompat
-{
-	internal static class NamespaceAnchor
-	{
 	}
 }
 

@@ -81,7 +81,7 @@ namespace Firebase.RemoteConfig
 
 		public IFirebaseRemoteConfigValue GetValue(string key)
 		{
-			return _active.TryGetValue(key, out var value) ? new ConfigValue(value, ValueSourceRemote) : new ConfigValue(DefaultValueForString, ValueSourceStatic);
+			return new ConfigValue(_active.ContainsKey(key) ? ValueSourceRemote : ValueSourceStatic);
 		}
 
 		class ConfigInfo : Java.Lang.Object, IFirebaseRemoteConfigInfo
@@ -91,17 +91,12 @@ namespace Firebase.RemoteConfig
 
 		class ConfigValue : Java.Lang.Object, IFirebaseRemoteConfigValue
 		{
-			readonly string _value;
-
-			public ConfigValue(string value, int source)
+			public ConfigValue(int source)
 			{
-				_value = value;
 				Source = source;
 			}
 
 			public int Source { get; }
-
-			public string AsString() => _value;
 		}
 	}
 
@@ -113,8 +108,6 @@ namespace Firebase.RemoteConfig
 	public interface IFirebaseRemoteConfigValue
 	{
 		int Source { get; }
-
-		string AsString();
 	}
 
 	public class FirebaseRemoteConfigSettings : Java.Lang.Object

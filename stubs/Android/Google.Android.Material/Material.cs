@@ -10,8 +10,6 @@ namespace Google.Android.Material.Navigation
 	public class NavigationBarView : global::Android.Widget.FrameLayout
 	{
 		public const int LabelVisibilityAuto = -1;
-		public const int LabelVisibilitySelected = 0;
-		public const int LabelVisibilityLabeled = 1;
 		public const int LabelVisibilityUnlabeled = 2;
 
 		public NavigationBarView(Context context) : base(context)
@@ -20,19 +18,15 @@ namespace Google.Android.Material.Navigation
 
 		public int LabelVisibilityMode { get; set; } = LabelVisibilityAuto;
 
-		public event EventHandler<ItemReselectedEventArgs> ItemReselected;
-
-		/// <summary>Taps the item that is already selected.</summary>
-		public void Reselect(int index) => ItemReselected?.Invoke(this, new ItemReselectedEventArgs(index));
+		/// <summary>A tap on the item that is already selected: no bottom bar is shown or tapped here, so none comes.</summary>
+		public event EventHandler<ItemReselectedEventArgs> ItemReselected
+		{
+			add { }
+			remove { }
+		}
 
 		public class ItemReselectedEventArgs : EventArgs
 		{
-			public ItemReselectedEventArgs(int index)
-			{
-				Index = index;
-			}
-
-			public int Index { get; }
 		}
 	}
 }

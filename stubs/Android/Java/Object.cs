@@ -8,14 +8,6 @@ namespace Java.Lang
 {
 	public class Object : IDisposable
 	{
-		public Object()
-		{
-		}
-
-		public Object(IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
-		{
-		}
-
 		public Class Class => new Class(GetType());
 
 		public void Dispose()
@@ -40,8 +32,6 @@ namespace Java.Lang
 		}
 
 		public bool BooleanValue() => _value;
-
-		public override string ToString() => _value ? "true" : "false";
 	}
 
 	public sealed class Class : Object
@@ -52,8 +42,6 @@ namespace Java.Lang
 		{
 			_type = type;
 		}
-
-		public string Name => _type.FullName;
 
 		public Reflect.Field GetDeclaredField(string name)
 		{
@@ -130,14 +118,6 @@ namespace Java.IO
 		}
 
 		public string Path { get; }
-
-		public string AbsolutePath => System.IO.Path.GetFullPath(Path);
-
-		public string Name => System.IO.Path.GetFileName(Path);
-
-		public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
-
-		public override string ToString() => Path;
 	}
 
 	public class FileNotFoundException : System.IO.FileNotFoundException

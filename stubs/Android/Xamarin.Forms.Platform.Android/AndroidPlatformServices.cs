@@ -3,7 +3,6 @@
 // the animation ticker, named font sizes as Android gives them, the app's assemblies, hashes, web streams and the
 // application's isolated storage in the app data folder.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -19,15 +18,6 @@ namespace Xamarin.Forms.Platform.Android
 	internal class AndroidPlatformServices : IPlatformServices
 	{
 		static readonly HttpClient s_http = new HttpClient();
-		readonly Assembly[] _assemblies;
-
-		public AndroidPlatformServices(Assembly[] assemblies)
-		{
-			_assemblies = assemblies;
-		}
-
-		/// <summary>Uris the app asked Android to open.</summary>
-		public static List<Uri> OpenedUris { get; } = new List<Uri>();
 
 		public bool IsInvokeRequired => MainLoop.IsInvokeRequired;
 
@@ -39,9 +29,10 @@ namespace Xamarin.Forms.Platform.Android
 
 		public Ticker CreateTicker() => new LoopTicker();
 
+		/// <summary>The loaded assemblies (Forms.Init loads the app's).</summary>
 		public Assembly[] GetAssemblies()
 		{
-			return AppDomain.CurrentDomain.GetAssemblies().Union(_assemblies).Where(a => !a.IsDynamic).ToArray();
+			return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).ToArray();
 		}
 
 		public string GetHash(string input) => GetMD5Hash(input);
@@ -103,8 +94,6 @@ namespace Xamarin.Forms.Platform.Android
 
 		public void OpenUriAction(Uri uri)
 		{
-			lock (OpenedUris)
-				OpenedUris.Add(uri);
 		}
 
 		public void StartTimer(TimeSpan interval, Func<bool> callback)

@@ -11,10 +11,6 @@ namespace Xamarin.Forms.Platform.Android
 			return new global::Android.Graphics.Color((byte)(byte.MaxValue * self.R), (byte)(byte.MaxValue * self.G), (byte)(byte.MaxValue * self.B), (byte)(byte.MaxValue * self.A));
 		}
 
-		public static global::Android.Graphics.Color ToAndroid(this Color self, Color defaultColor)
-		{
-			return self.IsDefault ? defaultColor.ToAndroid() : self.ToAndroid();
-		}
 	}
 
 	public static class ContextExtensions
@@ -22,14 +18,7 @@ namespace Xamarin.Forms.Platform.Android
 		/// <summary>Device-independent units to pixels at the context's display density.</summary>
 		public static float ToPixels(this Context self, double dp)
 		{
-			var density = (self?.Resources ?? global::Android.App.Application.Context?.Resources)?.DisplayMetrics.Density ?? (float)AndroidDeviceInfo.Density;
-			return (float)Math.Ceiling(dp * density);
-		}
-
-		public static double FromPixels(this Context self, double pixels)
-		{
-			var density = (self?.Resources ?? global::Android.App.Application.Context?.Resources)?.DisplayMetrics.Density ?? (float)AndroidDeviceInfo.Density;
-			return pixels / density;
+			return (float)Math.Ceiling(dp * self.Resources.DisplayMetrics.Density);
 		}
 	}
 }

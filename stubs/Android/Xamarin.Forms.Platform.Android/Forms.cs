@@ -15,8 +15,6 @@ namespace Xamarin.Forms.Platform.Android
 {
 	public static class Forms
 	{
-		public static bool IsInitialized { get; private set; }
-
 		public static Context Context { get; private set; }
 
 		/// <summary>Initializes Xamarin.Forms on the calling thread, which becomes the main thread.
@@ -24,42 +22,34 @@ namespace Xamarin.Forms.Platform.Android
 		/// are the app's assemblies scanned for registrations.</summary>
 		public static void Init(Context activity, Bundle bundle)
 		{
-			Init(activity, bundle, activity?.GetType().Assembly ?? Assembly.GetCallingAssembly());
-		}
-
-		public static void Init(Context activity, Bundle bundle, Assembly resourceAssembly)
-		{
 			Context = activity;
 			MainLoop.Thread = Thread.CurrentThread;
 			SynchronizationContext.SetSynchronizationContext(new MainLoopSynchronizationContext());
 
-			Device.PlatformServices = new AndroidPlatformServices(AppAssemblies(resourceAssembly));
+			LoadAppAssemblies(activity?.GetType().Assembly ?? Assembly.GetCallingAssembly());
+			Device.PlatformServices = new AndroidPlatformServices();
 			Device.Info = new AndroidDeviceInfo();
 			Device.SetIdiom(TargetIdiom.Phone);
 			Device.SetFlowDirection(FlowDirection.LeftToRight);
 
 			DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
-			Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportImageSourceHandlerAttribute), typeof(ExportFontAttribute) });
-
-			IsInitialized = true;
+			Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportFontAttribute) });
 		}
 
-		/// <summary>The app's assemblies as a phone has them loaded: the given one, the entry assembly and,
+		/// <summary>Loads the app's assemblies as a phone has them loaded: the given one, the entry assembly and,
 		/// transitively, what they reference (framework assemblies aside).</summary>
-		static Assembly[] AppAssemblies(Assembly start)
+		static void LoadAppAssemblies(Assembly start)
 		{
-			var found = new Dictionary<string, Assembly>();
+			var found = new HashSet<string>();
 			var pending = new Stack<Assembly>(new[] { typeof(Forms).Assembly, start, Assembly.GetEntryAssembly() }.Where(a => a != null));
 			while (pending.Count > 0)
 			{
 				var assembly = pending.Pop();
-				var name = assembly.GetName().Name;
-				if (found.ContainsKey(name))
+				if (!found.Add(assembly.GetName().Name))
 					continue;
-				found[name] = assembly;
 				foreach (var reference in assembly.GetReferencedAssemblies())
 				{
-					if (found.ContainsKey(reference.Name) || IsFramework(reference.Name))
+					if (found.Contains(reference.Name) || IsFramework(reference.Name))
 						continue;
 					try
 					{
@@ -70,7 +60,6 @@ namespace Xamarin.Forms.Platform.Android
 					}
 				}
 			}
-			return found.Values.ToArray();
 		}
 
 		static bool IsFramework(string name)

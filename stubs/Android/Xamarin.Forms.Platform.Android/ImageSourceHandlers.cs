@@ -2,7 +2,6 @@
 // and decoded into an Android Bitmap (decoding by SkiaSharp).
 using System;
 using System.IO;
-using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -43,20 +42,14 @@ namespace Xamarin.Forms.Platform.Android
 
 	public sealed class ImageLoaderSourceHandler : IImageSourceHandler
 	{
-		static readonly HttpClient s_http = new HttpClient();
-
+		/// <summary>Downloads through the platform services (Device.PlatformServices.GetStreamAsync).</summary>
 		public async Task<Bitmap> LoadImageAsync(ImageSource imagesource, Context context, CancellationToken cancelationToken = default(CancellationToken))
 		{
 			var uri = (imagesource as UriImageSource)?.Uri;
 			if (uri == null)
 				return null;
-			using (var response = await s_http.GetAsync(uri, cancelationToken).ConfigureAwait(false))
-			{
-				if (!response.IsSuccessStatusCode)
-					return null;
-				using (var stream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
-					return BitmapFactory.DecodeStream(stream);
-			}
+			using (var stream = await Device.PlatformServices.GetStreamAsync(uri, cancelationToken).ConfigureAwait(false))
+				return stream == null ? null : BitmapFactory.DecodeStream(stream);
 		}
 	}
 }

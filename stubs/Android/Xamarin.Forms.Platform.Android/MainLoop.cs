@@ -1,6 +1,6 @@
 // Stand-in for Android's main thread Looper and its Handler: the queue that Device.BeginInvokeOnMainThread,
 // Device.StartTimer and the main thread's SynchronizationContext post to. Nothing runs by itself: the phone
-// (stubs/Device) and tests pump it on the main thread with RunPending / RunUntilIdle / RunUntil.
+// (stubs/Device) and tests pump it on the main thread with RunPending / RunUntil.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -28,9 +28,6 @@ namespace Xamarin.Forms.Platform.Android
 		/// <summary>True when the caller is not the main thread.</summary>
 		public static bool IsInvokeRequired => Thread != null && Thread.CurrentThread != Thread;
 
-		/// <summary>Raised when the loop receives work (from any thread).</summary>
-		public static event EventHandler Posted;
-
 		/// <summary>Queues an action to run on the main thread.</summary>
 		public static void Post(Action action) => PostDelayed(action, TimeSpan.Zero);
 
@@ -44,7 +41,6 @@ namespace Xamarin.Forms.Platform.Android
 				s_items.Add(new Item { Due = s_clock.ElapsedTicks + (long)(delay.TotalSeconds * Stopwatch.Frequency), Seq = s_seq++, Action = action });
 				Monitor.PulseAll(s_gate);
 			}
-			Posted?.Invoke(null, EventArgs.Empty);
 		}
 
 		/// <summary>Drops every queued action and timer (a new process on a phone starts with an empty queue).</summary>
@@ -52,12 +48,6 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			lock (s_gate)
 				s_items.Clear();
-		}
-
-		/// <summary>Number of actions and timers waiting.</summary>
-		public static int Count
-		{
-			get { lock (s_gate) return s_items.Count; }
 		}
 
 		static Item TakeDue()
@@ -89,25 +79,6 @@ namespace Xamarin.Forms.Platform.Android
 			if (ran > 0)
 				Platform.Current?.Refresh();
 			return ran;
-		}
-
-		/// <summary>Pumps until nothing ran for <paramref name="quiet"/> (worker threads may still post in that time),
-		/// or until <paramref name="max"/> (default 60 s) has passed. Returns false when it stopped at max.</summary>
-		public static bool RunUntilIdle(TimeSpan quiet, TimeSpan? max = null)
-		{
-			var total = Stopwatch.StartNew();
-			var idle = Stopwatch.StartNew();
-			var limit = max ?? TimeSpan.FromSeconds(60);
-			while (true)
-			{
-				if (RunPending() > 0)
-					idle.Restart();
-				if (idle.Elapsed >= quiet)
-					return true;
-				if (total.Elapsed >= limit)
-					return false;
-				WaitForWork(TimeSpan.FromMilliseconds(10));
-			}
 		}
 
 		/// <summary>Pumps until the condition holds (checked on the main thread) or the timeout passes.</summary>

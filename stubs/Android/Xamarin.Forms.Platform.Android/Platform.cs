@@ -1,7 +1,6 @@
 // Stand-in for Xamarin.Forms.Platform.Android's Platform (what LoadApplication sets up to show the app): which page
 // is on screen (top popup, else top modal, else the main page, through NavigationPage/TabbedPage/CarouselPage/
 // FlyoutPage nesting), Appearing/Disappearing as the shown pages change, and the back button.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rg.Plugins.Popup.Services;
@@ -11,7 +10,6 @@ namespace Xamarin.Forms.Platform.Android
 	public class Platform
 	{
 		List<Page> _appeared = new List<Page>();
-		Page _shown;
 		bool _refreshing;
 
 		internal Platform(Application application)
@@ -23,9 +21,6 @@ namespace Xamarin.Forms.Platform.Android
 		public static Platform Current { get; internal set; }
 
 		public Application Application { get; }
-
-		/// <summary>Raised (on the main thread) after the page on screen changed.</summary>
-		public event EventHandler ShownPageChanged;
 
 		/// <summary>The page on screen: the top popup, else the innermost current page of the top modal or the main page.</summary>
 		public Page ShownPage => PopupNavigation.Instance.PopupStack.LastOrDefault() ?? PageChain().LastOrDefault();
@@ -58,8 +53,7 @@ namespace Xamarin.Forms.Platform.Android
 			return chain;
 		}
 
-		/// <summary>Brings the screen up to date: pages that left get Disappearing, pages that came get Appearing,
-		/// and ShownPageChanged is raised when the page on screen is another one.</summary>
+		/// <summary>Brings the screen up to date: pages that left get Disappearing, pages that came get Appearing.</summary>
 		public void Refresh()
 		{
 			if (_refreshing || MainLoop.IsInvokeRequired)
@@ -76,12 +70,6 @@ namespace Xamarin.Forms.Platform.Android
 						page.SendDisappearing();
 					foreach (var page in chain.Where(p => !old.Contains(p)))
 						page.SendAppearing();
-				}
-				var shown = ShownPage;
-				if (shown != _shown)
-				{
-					_shown = shown;
-					ShownPageChanged?.Invoke(this, EventArgs.Empty);
 				}
 			}
 			finally
@@ -115,7 +103,6 @@ namespace Xamarin.Forms.Platform.Android
 			foreach (var page in _appeared.AsEnumerable().Reverse())
 				page.SendDisappearing();
 			_appeared = new List<Page>();
-			_shown = null;
 		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Forms.Platform.Android's renderer and effect base classes: VisualElementRenderer<T>,
 // PageRenderer, AppCompat.FrameRenderer, AppCompat.TabbedPageRenderer, FastRenderers.LabelRenderer,
-// ElementChangedEventArgs<T> and PlatformEffect. They hold the element and raise the change callbacks; the phone
+// ElementChangedEventArgs<T> and PlatformEffect, with the callbacks the app's renderers override; the phone
 // stand-in shows pages as text, so no renderer is created for an element.
 using System;
 using System.ComponentModel;
@@ -34,26 +34,12 @@ namespace Xamarin.Forms.Platform.Android
 		{
 		}
 
-		public TElement Element { get; private set; }
+		public TElement Element { get; }
 
 		public AViewGroup ViewGroup => this;
 
-		public event EventHandler<ElementChangedEventArgs<TElement>> ElementChanged;
-
-		public void SetElement(TElement element)
-		{
-			var old = Element;
-			if (old != null)
-				old.PropertyChanged -= OnElementPropertyChanged;
-			Element = element;
-			if (element != null)
-				element.PropertyChanged += OnElementPropertyChanged;
-			OnElementChanged(new ElementChangedEventArgs<TElement>(old, element));
-		}
-
 		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
 		{
-			ElementChanged?.Invoke(this, e);
 		}
 
 		protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -99,19 +85,6 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 
 		[Obsolete("This constructor is obsolete as of version 2.5. Please use LabelRenderer(Context) instead.")]
 		public LabelRenderer() : base(Forms.Context)
-		{
-		}
-
-		public Label Element { get; private set; }
-
-		public void SetElement(Label element)
-		{
-			var old = Element;
-			Element = element;
-			OnElementChanged(new ElementChangedEventArgs<Label>(old, element));
-		}
-
-		protected virtual void OnElementChanged(ElementChangedEventArgs<Label> e)
 		{
 		}
 	}

@@ -1,5 +1,5 @@
-// Stand-in for Xamarin.Forms.ExportRendererAttribute and ExportImageSourceHandlerAttribute as the Android platform
-// assembly defines them: registrations that Forms.Init hands to Xamarin.Forms' Registrar.
+// Stand-in for Xamarin.Forms.ExportRendererAttribute as the Android platform assembly defines it: a registration
+// that Forms.Init hands to Xamarin.Forms' Registrar.
 using System;
 
 namespace Xamarin.Forms
@@ -8,18 +8,6 @@ namespace Xamarin.Forms
 	public sealed class ExportRendererAttribute : HandlerAttribute
 	{
 		public ExportRendererAttribute(Type handler, Type target) : base(handler, target)
-		{
-		}
-
-		public ExportRendererAttribute(Type handler, Type target, Type[] supportedVisuals) : base(handler, target, supportedVisuals)
-		{
-		}
-	}
-
-	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-	public sealed class ExportImageSourceHandlerAttribute : HandlerAttribute
-	{
-		public ExportImageSourceHandlerAttribute(Type handler, Type target) : base(handler, target)
 		{
 		}
 	}

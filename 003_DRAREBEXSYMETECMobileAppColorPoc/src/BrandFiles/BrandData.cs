@@ -24,19 +24,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.BrandFiles
 
         public static string DataServerUrl => Environment.GetEnvironmentVariable(DataUrlVariable);
 
-        public static string SyncedFolder
-        {
-            get
-            {
-                string path = Path.Combine(FileSystem.AppDataDirectory, "BrandFiles");
-                Directory.CreateDirectory(path);
-                return path;
-            }
-        }
-
         public static string SyncedPath(string fileName)
         {
-            return Path.Combine(SyncedFolder, fileName);
+            string folder = Path.Combine(FileSystem.AppDataDirectory, "BrandFiles");
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, fileName);
         }
 
         /// <summary>

@@ -240,17 +240,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.BrandFiles
                 return;
             }
 
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Rooms");
-
             foreach (var photo in rooms.Photos.Items)
             {
-                string fileType = photo.DisplayImageUrl.ToLower().EndsWith("png") ? "png" : "jpg";
-                ProjectImages.Add(new BrandImage(photo.DisplayImageUrl, Path.Combine(folder, "p_" + photo.PhotoID.ToString() + "." + fileType), rooms.FromResource));
+                ProjectImages.Add(new BrandImage(photo.DisplayImageUrl, GetResource.PhotoPath(photo), rooms.FromResource));
             }
 
             foreach (var surface in rooms.Surfaces.Items)
             {
-                ProjectImages.Add(new BrandImage(surface.MaskUrl, Path.Combine(folder, "s_" + surface.SurfaceID.ToString() + ".png"), rooms.FromResource));
+                ProjectImages.Add(new BrandImage(surface.MaskUrl, GetResource.SurfacePath(surface), rooms.FromResource));
             }
         }
 

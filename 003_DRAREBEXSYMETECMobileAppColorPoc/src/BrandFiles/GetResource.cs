@@ -16,8 +16,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.BrandFiles
         /// </summary>
         public static string GetSavePhoto(Photo photo, bool fromResource)
         {
-            string fileType = photo.DisplayImageUrl.ToLower().EndsWith("png") ? "png" : "jpg";
-            string path = Path.Combine(RoomsFolder, "p_" + photo.PhotoID.ToString() + "." + fileType);
+            string path = PhotoPath(photo);
 
             return BrandData.SaveTo(photo.DisplayImageUrl, fromResource, path) ? path : string.Empty;
         }
@@ -28,9 +27,20 @@ namespace DRAREBEX.SYMETEC.MobileApp.BrandFiles
         /// </summary>
         public static string GetSavedSurface(Surface surface, int roomId, bool fromResource)
         {
-            string path = Path.Combine(RoomsFolder, "s_" + surface.SurfaceID.ToString() + ".png");
+            string path = SurfacePath(surface);
 
             return BrandData.SaveTo(surface.MaskUrl, fromResource, path) ? path : string.Empty;
+        }
+
+        internal static string PhotoPath(Photo photo)
+        {
+            string fileType = photo.DisplayImageUrl.ToLower().EndsWith("png") ? "png" : "jpg";
+            return Path.Combine(RoomsFolder, "p_" + photo.PhotoID.ToString() + "." + fileType);
+        }
+
+        internal static string SurfacePath(Surface surface)
+        {
+            return Path.Combine(RoomsFolder, "s_" + surface.SurfaceID.ToString() + ".png");
         }
 
         private static string RoomsFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Rooms");

@@ -5,9 +5,6 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Models.General
     /// </summary>
     public enum TypeResourceEnum
     {
-        Name,
-        Description,
-        LongDescription,
-        ShortDescription
+        Name
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Rg.Plugins.Popup's popup service: PopupNavigation.Instance keeps the stack of shown popups,
-// raises Pushed/Popped and sends the pages their appearing/disappearing, as the package does on a phone.
+// raises Popped and sends the pages their appearing/disappearing, as the package does on a phone.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -13,12 +13,10 @@ namespace Rg.Plugins.Popup.Contracts
 {
     public interface IPopupNavigation
     {
-        event EventHandler<PopupNavigationEventArgs> Pushed;
         event EventHandler<PopupNavigationEventArgs> Popped;
         IReadOnlyList<PopupPage> PopupStack { get; }
         Task PushAsync(PopupPage page, bool animate = true);
         Task PopAsync(bool animate = true);
-        Task PopAllAsync(bool animate = true);
         Task RemovePageAsync(PopupPage page, bool animate = true);
     }
 }
@@ -27,19 +25,7 @@ namespace Rg.Plugins.Popup.Events
 {
     public class PopupNavigationEventArgs : EventArgs
     {
-        public PopupNavigationEventArgs(PopupPage page, bool isAnimated)
-        {
-            Page = page;
-            IsAnimated = isAnimated;
-        }
-
-        public PopupPage Page { get; }
-        public bool IsAnimated { get; }
     }
-}
-
-namespace Rg.Plugins.Popup.Extensions
-{
 }
 
 namespace Rg.Plugins.Popup.Services
@@ -59,7 +45,6 @@ namespace Rg.Plugins.Popup.Services
             // on a phone a popped page stays on top while it closes (until the main loop runs on); popping it again meanwhile does nothing
             PopupPage closing;
 
-            public event EventHandler<PopupNavigationEventArgs> Pushed;
             public event EventHandler<PopupNavigationEventArgs> Popped;
 
             public IReadOnlyList<PopupPage> PopupStack => stack.AsReadOnly();
@@ -76,7 +61,6 @@ namespace Rg.Plugins.Popup.Services
                 closing = null;
                 stack.Add(page);
                 ((IPageController)page).SendAppearing();
-                Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
                 return Task.CompletedTask;
             }
 
@@ -89,12 +73,6 @@ namespace Rg.Plugins.Popup.Services
                 return RemovePageAsync(stack[stack.Count - 1], animate);
             }
 
-            public async Task PopAllAsync(bool animate = true)
-            {
-                while (stack.Count > 0)
-                    await RemovePageAsync(stack[stack.Count - 1], animate);
-            }
-
             public Task RemovePageAsync(PopupPage page, bool animate = true)
             {
                 if (page != null && page == closing)
@@ -103,7 +81,7 @@ namespace Rg.Plugins.Popup.Services
                 if (!stack.Remove(page))
                     throw new InvalidOperationException("The page has not been pushed yet or has been removed already.");
                 ((IPageController)page).SendDisappearing();
-                Popped?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+                Popped?.Invoke(this, new PopupNavigationEventArgs());
                 var mainLoop = SynchronizationContext.Current;
                 if (wasTop && mainLoop != null)
                 {

@@ -1,5 +1,4 @@
 // Stand-in for Rg.Plugins.Popup's PopupPage: a page shown above the current page by PopupNavigation.
-using System.Linq;
 using Xamarin.Forms;
 
 namespace Rg.Plugins.Popup.Pages
@@ -19,13 +18,6 @@ namespace Rg.Plugins.Popup.Pages
         protected virtual bool OnBackgroundClicked()
         {
             return CloseWhenBackgroundIsClicked;
-        }
-
-        /// <summary>Taps the background: pops this popup when OnBackgroundClicked allows it.</summary>
-        public async void SendBackgroundClick()
-        {
-            if (OnBackgroundClicked() && Services.PopupNavigation.Instance.PopupStack.Contains(this))
-                await Services.PopupNavigation.Instance.RemovePageAsync(this);
         }
     }
 }

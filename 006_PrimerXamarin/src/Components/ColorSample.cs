@@ -6,7 +6,7 @@ namespace Primer.Xamarin.Components
     /// <summary>
     /// A plain patch of one colour with rounded corners.
     /// </summary>
-    public class ColorSample : ContentView
+    public class ColorSample : PancakeView
     {
         #region Properties
         public static readonly BindableProperty ColorProperty = BindableProperty.Create(nameof(Color), typeof(Color), typeof(ColorSample), Color.Default, propertyChanged: OnColorChange);
@@ -24,18 +24,11 @@ namespace Primer.Xamarin.Components
         }
         #endregion
 
-        readonly PancakeView sample = new PancakeView();
-
-        public ColorSample()
-        {
-            Content = sample;
-        }
-
         private static void OnColorChange(BindableObject bindable, object oldValue, object newValue)
         {
             if (bindable is ColorSample colorSample && newValue is Color color)
             {
-                colorSample.sample.BackgroundColor = color;
+                colorSample.BackgroundColor = color;
             }
         }
 
@@ -43,7 +36,7 @@ namespace Primer.Xamarin.Components
         {
             if (bindable is ColorSample colorSample && newValue is double radius)
             {
-                colorSample.sample.CornerRadius = new CornerRadius(radius);
+                colorSample.CornerRadius = new CornerRadius(radius);
             }
         }
     }

@@ -123,11 +123,8 @@ namespace Device
 			}
 			// the same page with other contents (a list filled, a message shown) is printed again
 			if (shownPage != null && CurrentPage == shownPage && Screen != shownLines)
-			{
-				Print(("-- " + shownPage.GetType().Name + " " + shownPage.Title).TrimEnd());
-				foreach (var shownLine in ScreenLines(shownPage).Skip(1))
+				foreach (var shownLine in ScreenLines(shownPage, "--"))
 					Print(shownLine);
-			}
 			return Flush();
 		}
 
@@ -178,7 +175,7 @@ namespace Device
 				if (ran > 0)
 				{
 					var now = Screen;
-					if (now == shown && _printedPage == CurrentPage)
+					if (now == shown)
 						ran = 0;
 					shown = now;
 				}
@@ -224,11 +221,12 @@ namespace Device
 			return true;
 		}
 
-		IEnumerable<string> ScreenLines(Page page)
+		/// <summary>A page's lines on screen, under a head line marked == (a page shown) or -- (the same page again).</summary>
+		IEnumerable<string> ScreenLines(Page page, string mark = "==")
 		{
-			yield return ("== " + page.GetType().Name + " " + page.Title).TrimEnd();
+			yield return (mark + " " + page.GetType().Name + " " + page.Title).TrimEnd();
 			// the bar of the tabbed page the page is shown in (tap one by its text)
-			var chain = Platform.Current?.PageChain() ?? new List<Page>();
+			var chain = PageChain;
 			if (chain.Contains(page))
 				foreach (var tabbed in chain.OfType<TabbedPage>())
 					yield return "tabs: " + string.Join(" ", tabbed.Children.Select(c => "(" + TabText(c) + ")"));
@@ -239,6 +237,9 @@ namespace Device
 					yield return text;
 			}
 		}
+
+		/// <summary>The pages from the top modal (or the main page) down to the innermost current page.</summary>
+		static IReadOnlyList<Page> PageChain => Platform.Current?.PageChain() ?? new List<Page>();
 
 		static string OneLine(string text) => text?.Replace("\r", "").Replace('\n', ' ').Trim();
 
@@ -266,43 +267,33 @@ namespace Device
 					return InputLine(searchBar.Placeholder, searchBar.Text);
 				case Picker picker:
 					return InputLine(picker.Title, picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null);
-				case Image image when PictureName(image) != null:
-					return "(" + PictureName(image) + ")";
-				case View patch when PatchName(patch) != null:
-					return "(" + PatchName(patch) + ")";
+				case View target when TargetName(target) is string name:
+					return "(" + name + ")";
 				default:
 					return null;
 			}
 		}
 
-		/// <summary>A picture that is itself the thing to tap (a tap-gesture view around it shows no text): its file name.</summary>
-		static string PictureName(Image image)
+		/// <summary>A picture or a patch of colour that is itself the thing to tap (a tap-gesture view around it shows no
+		/// text): the picture's file name, the patch's colour as #RRGGBB.</summary>
+		static string TargetName(View view)
 		{
-			if (!(image.Source is FileImageSource file) || string.IsNullOrEmpty(file.File))
-				return null;
-			for (Element target = image; target != null && !(target is Page); target = target.Parent)
-				if (target is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-					return HasText(view) ? null : Path.GetFileNameWithoutExtension(file.File);
-			return null;
-		}
-
-		/// <summary>A patch of colour that is itself the thing to tap (a tap-gesture view around it shows no text): its colour as #RRGGBB.</summary>
-		static string PatchName(View view)
-		{
-			if (view.BackgroundColor == Color.Default || view.BackgroundColor.A == 0 || ((IElementController)view).LogicalChildren.Count > 0)
+			string name;
+			if (view is Image image && image.Source is FileImageSource file && !string.IsNullOrEmpty(file.File))
+				name = Path.GetFileNameWithoutExtension(file.File);
+			else if (view.BackgroundColor != Color.Default && view.BackgroundColor.A != 0 && ((IElementController)view).LogicalChildren.Count == 0)
+				name = "#" + ((int)Math.Round(view.BackgroundColor.R * 255)).ToString("X2")
+					+ ((int)Math.Round(view.BackgroundColor.G * 255)).ToString("X2") + ((int)Math.Round(view.BackgroundColor.B * 255)).ToString("X2");
+			else
 				return null;
 			for (Element target = view; target != null && !(target is Page); target = target.Parent)
 				if (target is View tappable && tappable.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-					return HasShownText(tappable) ? null : "#" + ((int)Math.Round(view.BackgroundColor.R * 255)).ToString("X2")
-						+ ((int)Math.Round(view.BackgroundColor.G * 255)).ToString("X2") + ((int)Math.Round(view.BackgroundColor.B * 255)).ToString("X2");
+					return HasShownText(tappable) ? null : name;
 			return null;
 		}
 
 		static bool HasShownText(Element element) => !(element is VisualElement visual && !visual.IsVisible)
 			&& (((element is Label || element is Button ? TouchText(element) : null) ?? "").Any(char.IsLetterOrDigit) || ((IElementController)element).LogicalChildren.Any(HasShownText));
-
-		static bool HasText(Element element) => ((element is Label || element is Button ? TouchText(element) : null) ?? "").Any(char.IsLetterOrDigit)
-			|| ((IElementController)element).LogicalChildren.Any(HasText);
 
 		static string InputLine(string placeholder, string text)
 		{
@@ -326,10 +317,8 @@ namespace Device
 
 		IEnumerable<Element> Children(Element element)
 		{
-			if (element is StructuredItemsView structured)
-				return HeaderOrFooter(structured, structured.Header).Concat(ItemsOf(element).Select(i => (Element)i.View)).Concat(HeaderOrFooter(structured, structured.Footer));
 			if (IsItemsHost(element))
-				return ItemsOf(element).Select(i => (Element)i.View);
+				return ItemsOf(element);
 			if (element is Page page && !(page is ContentPage))
 				return Enumerable.Empty<Element>();
 			if (element is SwipeView swipeView && _revealed.TryGetValue(swipeView, out var revealed))
@@ -341,9 +330,12 @@ namespace Device
 
 		#region Item views
 
-		/// <summary>A header or footer view of a collection view, parented to it as a renderer does (so it binds to its context).</summary>
-		static IEnumerable<Element> HeaderOrFooter(StructuredItemsView host, object view)
+		/// <summary>A header, footer or empty view of a collection view (a text as a label), parented to it as a renderer
+		/// does (so it binds to its context).</summary>
+		static IEnumerable<Element> HeaderFooterOrEmpty(ItemsView host, object view)
 		{
+			if (view is string text)
+				return new[] { new Label { Text = text } };
 			if (!(view is View shown))
 				return Enumerable.Empty<Element>();
 			if (shown.Parent != host)
@@ -355,7 +347,6 @@ namespace Device
 		{
 			public List<object> Items = new List<object>();
 			public List<(object Item, View View)> Views = new List<(object, View)>();
-			public object Empty;
 		}
 
 		/// <summary>A view that shows items through a template and has no renderer here to make them.</summary>
@@ -370,8 +361,9 @@ namespace Device
 				&& typeof(DataTemplate).IsAssignableFrom(type.GetProperty("ItemTemplate")?.PropertyType ?? typeof(object));
 		}
 
-		/// <summary>The item views of an items host: one per item (only the current one of a carousel), kept while the items stay.</summary>
-		List<(object Item, View View)> ItemsOf(Element host)
+		/// <summary>The views an items host shows: its header, one item view per item (only the current one of a carousel),
+		/// kept while the items stay, or without items its empty view, then its footer.</summary>
+		IEnumerable<Element> ItemsOf(Element host)
 		{
 			var type = host.GetType();
 			var source = type.GetProperty("ItemsSource")?.GetValue(host) as IEnumerable;
@@ -385,21 +377,11 @@ namespace Device
 				cache.Items = items;
 				cache.Views = items.Select(item => old.FirstOrDefault(o => ReferenceEquals(o.Item, item)) is var kept && kept.View != null ? kept : (item, MakeItemView(host, item))).Where(v => v.Item2 != null).ToList();
 			}
-			if (items.Count == 0 && host is ItemsView itemsView && itemsView.EmptyView != null)
-			{
-				if (!ReferenceEquals(cache.Empty, itemsView.EmptyView))
-					cache.Empty = itemsView.EmptyView;
-				if (itemsView.EmptyView is View emptyView)
-				{
-					// shown inside the items view, so it binds to the items view's context
-					if (emptyView.Parent == null)
-						emptyView.Parent = host;
-					return new List<(object, View)> { (null, emptyView) };
-				}
-				if (itemsView.EmptyView is string emptyText)
-					return new List<(object, View)> { (null, new Label { Text = emptyText }) };
-			}
-			return cache.Views;
+			if (!(host is ItemsView itemsView))
+				return cache.Views.Select(v => (Element)v.View);
+			var structured = host as StructuredItemsView;
+			var views = items.Count == 0 ? HeaderFooterOrEmpty(itemsView, itemsView.EmptyView) : cache.Views.Select(v => (Element)v.View);
+			return HeaderFooterOrEmpty(itemsView, structured?.Header).Concat(views).Concat(HeaderFooterOrEmpty(itemsView, structured?.Footer));
 		}
 
 		static View MakeItemView(Element host, object item)
@@ -443,7 +425,7 @@ namespace Device
 		(Element Host, object Item) ItemOf(Element element)
 		{
 			for (var child = element; child?.Parent != null; child = child.Parent)
-				if (IsItemsHost(child.Parent) && _itemViews.TryGetValue(child.Parent, out var cache))
+				if (_itemViews.TryGetValue(child.Parent, out var cache))
 				{
 					var found = cache.Views.FirstOrDefault(v => v.View == child);
 					if (found.View != null)
@@ -520,7 +502,7 @@ namespace Device
 		/// <summary>Selects the tab of a tabbed page on screen whose tab text contains TEXT.</summary>
 		static bool TapTab(string text)
 		{
-			foreach (var tabbed in (Platform.Current?.PageChain() ?? new List<Page>()).OfType<TabbedPage>().Reverse())
+			foreach (var tabbed in PageChain.OfType<TabbedPage>().Reverse())
 			{
 				var tab = tabbed.Children.FirstOrDefault(c => Contains(TabText(c), text));
 				if (tab != null)
@@ -543,10 +525,8 @@ namespace Device
 					return LabelText(label);
 				case Button button:
 					return button.Text;
-				case Image image:
-					return PictureName(image);
-				case View patch:
-					return PatchName(patch);
+				case View target:
+					return TargetName(target);
 				default:
 					return null;
 			}
@@ -595,16 +575,19 @@ namespace Device
 		void Type(string argument)
 		{
 			var page = CurrentPage;
-			var inputs = page == null ? new List<Element>() : Visible(page).Where(e => e is Entry || e is Editor || e is SearchBar || e is Picker).ToList();
 			// an input without a placeholder goes by the label shown last before it (a form field's label)
+			var inputs = new List<Element>();
 			var names = new Dictionary<Element, string>();
 			string shownLabel = null;
 			foreach (var element in page == null ? Enumerable.Empty<Element>() : Visible(page))
 			{
 				if (element is Label label && (LabelText(label) ?? "").Any(char.IsLetterOrDigit))
 					shownLabel = LabelText(label);
-				else if (inputs.Contains(element))
+				else if (element is Entry || element is Editor || element is SearchBar || element is Picker)
+				{
+					inputs.Add(element);
 					names[element] = string.IsNullOrEmpty(Placeholder(element)) ? shownLabel : Placeholder(element);
+				}
 			}
 			Element target = null;
 			string text = null;
@@ -688,8 +671,7 @@ namespace Device
 		}
 
 		/// <summary>A finger put down and lifted at X Y (its pixels) on the shown page's drawing view; a view not laid
-		/// out yet (no renderers lay pages out here) first gets 360x480, the screen's width under a page's header.
-		/// The page is printed again after.</summary>
+		/// out yet (no renderers lay pages out here) first gets 360x480, the screen's width under a page's header.</summary>
 		void Touch(string argument)
 		{
 			var page = CurrentPage;
@@ -705,7 +687,6 @@ namespace Device
 				canvas.Layout(new Rectangle(0, 0, 360, 480));
 			canvas.SendTouch(new SKTouchEventArgs(1, SKTouchAction.Pressed, new SKPoint(x, y), true));
 			canvas.SendTouch(new SKTouchEventArgs(1, SKTouchAction.Released, new SKPoint(x, y), false));
-			_printedPage = null;
 		}
 
 		/// <summary>Swipes the top card of the shown swipe-card deck to the left or right, far past its threshold;

@@ -1,5 +1,5 @@
 // The phone's program: starts the app, then runs each line of standard input (tap TEXT, type PLACEHOLDER TEXT,
-// swipe left|right, back, wait) and exits at the end of input.
+// touch X Y, swipe left|right, back, wait) and exits at the end of input.
 using System;
 
 namespace Device

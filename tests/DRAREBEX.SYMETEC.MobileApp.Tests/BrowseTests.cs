@@ -50,11 +50,15 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             var detail = OpenTerracotta(phone);
             var terracotta = Globals.DataStore.AllColors.Single(c => c.ColorName == "Terracotta");
 
-            // the colour painted into each of the living room's photos through its masks, then the swatch
+            // the colour painted into each of the living room's photos through its masks, then the swatch:
+            // the wall in the top left corner carries the colour's own RGB, to within the shading
             Assert.Equal(Globals.DataStore.ImagesForRecoloring.Count + 1, detail.Images.Count);
             foreach (var image in detail.Images)
                 using (var bitmap = SKBitmap.Decode(image))
-                    Assert.NotNull(bitmap);
+                {
+                    var wall = bitmap.GetPixel(0, 0);
+                    Assert.True(Math.Abs(wall.Red - terracotta.RGB.R) <= 4 && Math.Abs(wall.Green - terracotta.RGB.G) <= 4 && Math.Abs(wall.Blue - terracotta.RGB.B) <= 4, $"{image}: {wall}");
+                }
 
             // shades: the seven-band stripe that holds the colour; similar and suggested: other catalogue colours
             Assert.IsType<ShadeView>(detail.SubDetailView);

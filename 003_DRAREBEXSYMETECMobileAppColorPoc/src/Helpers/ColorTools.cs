@@ -22,11 +22,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
         private static string MyDocsDir => Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
         /// <summary>
-        /// This copies Height*Width*4 bytes, so it assumes 4 bytes per pixel. RowBytes is passed
-        /// along separately for readers of the buffer.
+        /// This copies Height*Width*4 bytes as R, G, B, A, converting a bitmap in another colour
+        /// type first. RowBytes is passed along separately for readers of the buffer.
         /// </summary>
         public static RawData GetRawImage(this SKBitmap bitmap)
         {
+            if (bitmap.ColorType != SKColorType.Rgba8888)
+                using (var rgbaBitmap = bitmap.Copy(SKColorType.Rgba8888))
+                    return rgbaBitmap.GetRawImage();
             var bitmapPointer = bitmap.GetPixels();
             var imageBuffer = new byte[bitmap.Height * bitmap.Width * 4];
             Marshal.Copy(bitmapPointer, imageBuffer, 0, bitmap.Height * bitmap.Width * 4);
@@ -194,8 +197,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             RawData recoloredImage = Globals.DataStore.ImagesForRecoloring[photoIndex].ImageToColor.RecoloredAs((byte)r, (byte)g, (byte)b, MaskedSectionToGreyScale.MaskType.All);
             RawData shadowImage = Globals.DataStore.ImagesForRecoloring[photoIndex].SourceImage;
 
-            SKBitmap recoloredBitmapImage = new SKBitmap(recoloredImage.Width, recoloredImage.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
-            SKBitmap shadowBitmapImage = new SKBitmap(recoloredImage.Width, recoloredImage.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
+            SKBitmap recoloredBitmapImage = new SKBitmap(recoloredImage.Width, recoloredImage.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
+            SKBitmap shadowBitmapImage = new SKBitmap(recoloredImage.Width, recoloredImage.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
             
             // The recoloured bytes are copied into unmanaged memory because SetPixels wraps a
             // pointer rather than copying. This memory is freed only at the end of the method.
@@ -264,10 +267,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             RawData recoloredImage10 = Globals.DataStore.ImagesForRecoloring[photoIndex].ImageToColor.RecoloredAs((byte)color10.R, (byte)color10.G, (byte)color10.B, MaskedSectionToGreyScale.MaskType.Ten);
             RawData shadowImage = Globals.DataStore.ImagesForRecoloring[photoIndex].SourceImage;
 
-            SKBitmap image60BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
-            SKBitmap image30BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
-            SKBitmap image10BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
-            SKBitmap shadowBitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKImageInfo.PlatformColorType, SKAlphaType.Unpremul);
+            SKBitmap image60BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
+            SKBitmap image30BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
+            SKBitmap image10BitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
+            SKBitmap shadowBitmapImage = new SKBitmap(recoloredImage60.Width, recoloredImage60.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
 
             IntPtr image60IntPointer = Marshal.AllocHGlobal(recoloredImage60.ImageBuffer.Length);
             Marshal.Copy(recoloredImage60.ImageBuffer, 0, image60IntPointer, recoloredImage60.ImageBuffer.Length);

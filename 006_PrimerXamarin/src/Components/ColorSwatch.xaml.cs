@@ -61,14 +61,10 @@ namespace Primer.Xamarin.Components
             //Add the tap gesture to the tapArea in order to create a clickable area around the label,
             //in order the user to be able to click either on the label or on the Items
             var tapAreaTapGesture = new TapGestureRecognizer();
-            // This recognizer is added to both the whole control and tapArea, so a tap on the
-            // label area runs Command too; it has no Tapped handler, so it never toggles
-            // IsSelected or raises Tapped.
+            // This recognizer sits on tapArea, so a tap on the label area runs Command too; it has
+            // no Tapped handler, so it never toggles IsSelected or raises Tapped.
             tapAreaTapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(Command), source: this));
             tapAreaTapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding(nameof(CommandParameter), source: this));
-            // Together with _TapGestureRecognizer the control carries two recognizers bound to the
-            // same Command, so one tap on the control can execute Command more than once.
-            this.GestureRecognizers.Add(tapAreaTapGesture);
             tapArea.GestureRecognizers.Add(tapAreaTapGesture);
 
             //Add the tap gesture to the actionItem if it is present

@@ -94,10 +94,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
             phone.Do("tap " + Patch("DRAREBEX1002-3"));
             var mainOnly = File.ReadAllBytes(palette.ImageSource);
 
-            // the secondary slot suggests the stripe card's partners (6 and 7 of the card for a 3) and the opposite fandeck colour
+            // the secondary slot suggests the stripe card's partners (6 and 7 of the card for a 3), the opposite fandeck colour
+            // and its neighbour, then the golden spiral's colour
             phone.Do("tap " + GetValue("Palette_Create_Secondary"));
             Assert.Contains(GetValue("Palette_Create_SuggestedColors") + "\n" + GetValue("Palette_Create_FavoriteColors") + "\n"
-                + string.Concat(new[] { "DRAREBEX1002-6", "DRAREBEX1002-7", "DRAREBEX1004-3" }.Select(n => "(" + Patch(n) + ")\n")) + GetValue("Palette_Create_Secondary"), Screen(phone));
+                + string.Concat(new[] { "DRAREBEX1002-6", "DRAREBEX1002-7", "DRAREBEX1004-3", "DRAREBEX1016-3", "DRAREBEX1005-3" }.Select(n => "(" + Patch(n) + ")\n")) + GetValue("Palette_Create_Secondary"), Screen(phone));
             phone.Do("tap " + Patch("DRAREBEX1004-3"));
             // the room of the living room has 60/30/10 surfaces: the secondary colour repaints the 30 one
             Assert.NotEqual(mainOnly, File.ReadAllBytes(palette.ImageSource));

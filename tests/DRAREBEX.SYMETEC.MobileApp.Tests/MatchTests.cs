@@ -15,9 +15,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
     public class MatchTests
     {
         /// <summary>
-        /// Home's match tile, a cancelled pick, then a picked photo (bands of a blue, an ochre and an orange): a touch in
-        /// the blue shows the catalogue colour nearest to that pixel by CIEDE2000, a touch in the orange the pixel's own
-        /// colour (nothing within the hue window), and the card opens the match's detail.
+        /// Home's match tile, a cancelled pick, then a picked photo (bands of a purple, an ochre and an orange): a touch in
+        /// the purple and one in the orange each show the catalogue colour nearest to that pixel by CIEDE2000, and the
+        /// card opens the match's detail.
         /// </summary>
         [Fact]
         public void MatchFromPhoto_TouchShowsNearestCatalogueColourByCiede2000_CardOpensItsDetail()
@@ -34,17 +34,16 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                 phone.Do("tap Pick from gallery");
                 Assert.IsType<MatchPage>(phone.CurrentPage);
 
-                // a blue between two of the catalogue's blues; an ochre in the middle, where the first paint looks
-                var top = new SKColor(112, 158, 204);
+                // a purple and an orange; an ochre in the middle, where the first paint looks
+                var top = new SKColor(150, 80, 160);
                 var middle = new SKColor(190, 138, 40);
-                // no catalogue colour lies within the 10° hue window around this orange
-                var unmatched = new SKColor(230, 120, 60);
+                var bottom = new SKColor(230, 140, 40);
                 using (var bitmap = new SKBitmap(100, 1000))
                 using (var canvas = new SKCanvas(bitmap))
                 {
                     canvas.Clear(middle);
                     canvas.DrawRect(0, 0, 100, 300, new SKPaint { Color = top });
-                    canvas.DrawRect(0, 700, 100, 300, new SKPaint { Color = unmatched });
+                    canvas.DrawRect(0, 700, 100, 300, new SKPaint { Color = bottom });
                     using (var file = File.Create(photo))
                         bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
                 }
@@ -52,17 +51,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                 phone.Do("tap Pick from gallery");
                 Assert.IsType<PickColorPage>(phone.CurrentPage);
 
-                // the photo fills the canvas' height, centred: a touch near the top lands in the blue
-                var screen = phone.Do("touch 180 10");
-                var expected = Nearest(top);
+                // the photo fills the canvas' height, centred: a touch near the top lands in the purple, one near the bottom in the orange
+                Assert.Contains(Nearest(top).ColorNumber, phone.Do("touch 180 10"));
+                var expected = Nearest(bottom);
                 Assert.NotEqual(Nearest(middle).ColorNumber, expected.ColorNumber);
-                Assert.Contains(expected.ColorNumber, screen);
+                Assert.Contains(expected.ColorNumber, phone.Do("touch 180 470"));
                 Assert.Empty(phone.Errors);
-
-                // nothing in the pixel's hue window: the card falls back to the pixel's own colour
-                Assert.Contains("DRAREBEX100-T", phone.Do("touch 180 470"));
-                Assert.Empty(phone.Errors);
-                phone.Do("touch 180 10");
 
                 phone.Do("tap " + expected.ColorName);
                 phone.Do("wait");

@@ -21,7 +21,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
 
             Assert.Contains("== BottomImageLoadingScreen", printed);
             Assert.IsType<CarouselPage>(phone.CurrentPage);
-            Assert.Equal(35, Globals.DataStore.AllColors.Count);
+            Assert.Equal(147, Globals.DataStore.AllColors.Count);
             Assert.NotEmpty(Globals.DataStore.ColorGroupings.Families);
             Assert.NotEmpty(Globals.DataStore.FindPainters);
 

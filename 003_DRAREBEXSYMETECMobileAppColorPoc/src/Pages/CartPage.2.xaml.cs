@@ -231,7 +231,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
             totalValueLabel.SetDynamicResource(Label.TextColorProperty, "pmr-color-prominent-text");
             totalValueLabel.VerticalOptions = LayoutOptions.Center;
             var totalSpan = new Span();
-            totalSpan.SetBinding(Span.TextProperty, "Total");
+            totalSpan.SetBinding(Span.TextProperty, "Total", stringFormat: "{0:0.00}");
             totalValueLabel.FormattedText = new FormattedString
             {
                 Spans =

@@ -19,6 +19,7 @@ using Com.ViewPagerIndicator;
 using Google.Android.Material.Navigation;
 using Google.Android.Material.BottomNavigation;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.BaseTabPage), typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers.BottomNavTabPageRenderer))]
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers
 {
     public class BottomNavTabPageRenderer : BadgedTabbedPageRenderer

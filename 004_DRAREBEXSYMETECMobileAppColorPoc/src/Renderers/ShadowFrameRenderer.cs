@@ -8,6 +8,7 @@ using DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Frames.ShadowFrame), typeof(DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers.ShadowFrameRenderer))]
 namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Droid.Renderers
 {
     public class ShadowFrameRenderer : VisualElementRenderer<Frame>

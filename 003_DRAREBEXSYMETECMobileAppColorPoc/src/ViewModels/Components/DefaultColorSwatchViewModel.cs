@@ -31,7 +31,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
             _StartingFromPoint = startingFromPoint;
             SetIconName();
             HideLabel = hideLabel;
-            Command = new Command(OnTapped, AllowNavigation);
+            Command = new Command(OnTapped);
             ActionCommand = new Command(OnActionTap);
             // This subscribes to a global store, so the store keeps a reference to every swatch
             // built and nothing here unsubscribes.

@@ -21,7 +21,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
         private RawData OrginalImageData;
         /// <summary>
         /// Single-byte placeholders stay unless the four-mask constructor replaces them, so
-        /// recolouring by a sub-mask on a single-mask image reads a too-small buffer.
+        /// recolouring by a sub-mask on a single-mask image uses the full mask instead.
         /// </summary>
         private byte[] ImageBufferMask60 = new byte[1];
         private byte[] ImageBufferMask30 = new byte[1];
@@ -213,8 +213,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     maskImageBuffer = this.ImageBuffer;
                     break;
             }
-            // A missing sub-mask buffer falls back to the full mask.
-            if(maskImageBuffer == null)
+            // A missing or placeholder sub-mask buffer falls back to the full mask.
+            if(maskImageBuffer == null || maskImageBuffer.Length < this.ImageBuffer.Length)
             {
                 maskImageBuffer = this.ImageBuffer;
             }

@@ -83,10 +83,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     {
                         alpha = byte.MaxValue;
                     }
-                    // Output is written as four channels even though the new image copies this
-                    // image's stride; a 3-channel source will write past each pixel's slot and, on
-                    // the last pixel, past the buffer end.
-                    newImageData.ImageBuffer[indexOut + 3] = alpha;
+                    // The new image copies this image's stride, so alpha is written only when it
+                    // has a fourth channel to hold it.
+                    if (newImageData.ChannelCount >= 4)
+                        newImageData.ImageBuffer[indexOut + 3] = alpha;
 
                     var value = (byte)ColorMathHelpers.RGBToGrayScale(
                       this.ImageBuffer[index],
@@ -118,7 +118,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     {
                         alpha = byte.MaxValue;
                     }
-                    newImageData.ImageBuffer[indexOut + 3] = alpha;
+                    if (newImageData.ChannelCount >= 4)
+                        newImageData.ImageBuffer[indexOut + 3] = alpha;
                     // Fully transparent pixels keep their original colour bytes so only visible
                     // pixels take the new colour; alpha is copied either way.
                     if (alpha > 0)

@@ -142,12 +142,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls
         }
 
         /// <summary>
-        /// Redraws against the current Position. After the first build this only restyles existing
-        /// dots and never adds or removes them, so the dot count stays as it was when the source
-        /// was last set.
+        /// Rebuilds the dots against the current Position, so the dot count follows the items in
+        /// the collection.
         /// </summary>
         private void ItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            Clear();
             SetSelected(Position);
         }
 
@@ -174,9 +174,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls
             }
 
 
-            // Hard cast; an ItemsSource that is not a generic enumerable of reference types throws
-            // here.
-            var itemsList = (System.Collections.Generic.IEnumerable<object>)ItemsSource;
+            if (ItemsSource == null)
+            {
+                return;
+            }
+
+            var itemsList = ItemsSource.Cast<object>();
             var itemsListCount = itemsList.Count() - 1;
 
             // With dots present, each one is replaced in place, which keeps the count fixed. With

@@ -104,7 +104,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls
             if (ItemsSource != null)
             {
 
-                var itemsList = (IEnumerable<object>)ItemsSource;
+                var itemsList = ItemsSource.Cast<object>();
                 // Fraction of the width per item, for example 4 items gives 0.25. The value is not
                 // used after this, and an empty source gives infinity rather than an exception.
                 var width = (100.0 / itemsList.Count()) / 100;

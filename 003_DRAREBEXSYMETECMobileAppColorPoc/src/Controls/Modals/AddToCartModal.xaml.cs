@@ -48,7 +48,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Modals
             productImage.Source = AppConstants.CartWetTester;
             productPicker.Items = Items;
             // Defaults to the adhesive sample when it is offered, else the wet one. If prices were
-            // null or lacked "wet_sample", the items are empty or hold a null entry.
+            // null or lacked "wet_sample", the items are empty or lack the wet entry.
             productPicker.SelectedItem = !string.IsNullOrEmpty(_AdhesiveProduct) ? _AdhesiveProduct : _WetProduct;
             qtyPicker.SelectedItem = 1;
 
@@ -141,9 +141,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Modals
                 Items.Add(_AdhesiveProduct);
                 _HasBothProducts = true;
             }
-            // Wet is always added, even when "wet_sample" had no price, in which case the entry is
-            // null.
-            Items.Add(_WetProduct);
+            // Wet is added only when "wet_sample" had a price.
+            if (_WetProduct != null)
+            {
+                Items.Add(_WetProduct);
+            }
             return Items;
         }
         #endregion

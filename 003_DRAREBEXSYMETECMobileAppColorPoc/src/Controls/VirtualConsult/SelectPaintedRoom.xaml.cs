@@ -27,8 +27,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult
             set
             {
                 SetValue(ColorProperty, value);
-                // The check mark and the overlay are updated only when Color is assigned through
-                // this property, so a bound change leaves them as they were.
+                // The check mark and the overlay are also updated in OnPropertyChanged, so a bound
+                // change refreshes them as well.
                 this.CheckCircle.IsVisible = value != null && value.WasLiked;
                 this.Overlay.IsVisible = value != null && value.WasLiked;
             }
@@ -52,6 +52,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult
             if (propertyName == ColorProperty.PropertyName)
             {
                 SetImage();
+                var color = Color;
+                this.CheckCircle.IsVisible = color != null && color.WasLiked;
+                this.Overlay.IsVisible = color != null && color.WasLiked;
             }
             else if (propertyName == OnTappedProperty.PropertyName)
             {

@@ -116,7 +116,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             UriBuilder ub = new UriBuilder(pUrl);
             // Port -1 makes UriBuilder drop the port from ToString, so a default port is not
             // written into the URL.
-            ub.Port = -1;
+            if (ub.Uri.IsDefaultPort)
+            {
+                ub.Port = -1;
+            }
             // Keeps any query already in pUrl; entries with the same key are then overwritten, not
             // duplicated.
             var queryStr = HttpUtility.ParseQueryString(ub.Query);

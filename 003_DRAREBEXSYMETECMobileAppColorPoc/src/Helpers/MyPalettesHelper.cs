@@ -65,7 +65,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
 			List<Xamarin.Forms.Color> colors = new List<Xamarin.Forms.Color>();
 			foreach (var paletteColor in palette.Colors.Where(c => c.ColorId > 0).ToList())
 			{
-				var viewColor = new ViewColor(Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == paletteColor.ColorId));
+				var product = Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == paletteColor.ColorId);
+				var viewColor = product != null ? new ViewColor(product) : null;
 				if(viewColor != null)
                 {
 					colors.Add(viewColor.Color);
@@ -84,7 +85,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
 			var colors = palette.Colors.Where(c => c.ColorId > 0).ToList();
 			for(int i = 0; i < colors.Count(); i++)
 			{
-				var viewColor = new ViewColor(Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId));
+				var product = Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId);
+				var viewColor = product != null ? new ViewColor(product) : null;
                 if (viewColor != null)
                 {
 					if(i == colors.Count() - 1)
@@ -127,7 +129,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
 			var colors = palette.Colors.Where(c => c.ColorId > 0).ToList();
 			for (int i = 0; i < colors.Count(); i++)
 			{
-				var viewColor = new ViewColor(Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId));
+				var product = Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId);
+				var viewColor = product != null ? new ViewColor(product) : null;
 				if (viewColor != null)
 				{
 					paletteString += $"{viewColor.ColorNumber.ToString()} ";
@@ -151,7 +154,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             }
 			for (int i = 0; i < colors.Count(); i++)
 			{
-				var viewColor = new ViewColor(Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId));
+				var product = Globals.DataStore.AllColors.FirstOrDefault(color => color.ColorID == colors[i].ColorId);
+				var viewColor = product != null ? new ViewColor(product) : null;
 				if (viewColor != null)
 				{
 					colorList.Add(viewColor.ColorNumber.ToString());

@@ -390,7 +390,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
                 return currentPage.Navigation.NavigationStack[GetCurrentStackCount() - 1]?.GetType().Name;
             }
 
-            return CurrentPage.Navigation.NavigationStack[GetCurrentStackCount() - 1]?.GetType().Name;
+            return GetPageStack()[GetCurrentStackCount() - 1]?.GetType().Name;
         }
 
         /// <summary>

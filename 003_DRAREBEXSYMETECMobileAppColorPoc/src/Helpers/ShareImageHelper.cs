@@ -300,6 +300,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
 
         private void DrawRoomOnCanvas(SKCanvas canvas, SKRect rect) {
             var img = GetRoomImage();
+            if (img == null) {
+                return;
+            }
             var pain = new SKPaint {
                 FilterQuality = SKFilterQuality.High
             };

@@ -81,7 +81,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
 
 				// When HasEcommerce is false, _CartPage is not a child but still has a navigation
 				// stack, so it is popped and refreshed like the others.
-				CurrentPage = _CartPage;
+				if (Children.Contains(_CartPage))
+				{
+					CurrentPage = _CartPage;
+				}
 				await _CartPage.Navigation.PopToRootAsync();
 				var cartView = _CartPage.Navigation.NavigationStack[0].BindingContext as CartViewModel;
 				cartView?.RefreshColors();

@@ -47,6 +47,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.MatchFromPhoto
 			if (_CanvasWidth != e.Info.Width || _CanvasHeight != e.Info.Height)
 			{
 				Resize(e.Info);
+				_TouchPoint = new SKPoint(0, 0);
 			}
 
 			// The initial (0,0) point counts as empty, so the first paint puts the marker at the

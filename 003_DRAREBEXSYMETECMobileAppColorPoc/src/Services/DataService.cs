@@ -145,6 +145,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Services
 		/// </summary>
 		public static async void ClearProfile()
 		{
+			if (Globals.DataStore.UserInfo != null)
+				Globals.DataStore.UserInfo.PropertyChanged -= SaveUser;
+			if (Globals.DataStore.CurrentOrder != null)
+				Globals.DataStore.CurrentOrder.PropertyChanged -= SaveOrder;
+
 			JsonFileHelper.DeleteFile("user.json");
 			JsonFileHelper.DeleteFile("order.json");
 

@@ -24,6 +24,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
     public class CartViewModel : ViewModelBase
     {
         private Dictionary<string, double> _ProductPrices;
+        private Dictionary<string, double> _CardPrices;
 
         public CartViewModel()
         {
@@ -109,9 +110,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
         {
             try
             {
-                // When only quantities changed, the existing cards are updated in place and the
-                // rebuild below is skipped.
-                if (TryUpdateQuantity())
+                // When only quantities changed and the cards already use the current prices, the
+                // existing cards are updated in place and the rebuild below is skipped.
+                if (_CardPrices == _ProductPrices && TryUpdateQuantity())
                     return;
 
                 var viewCartColors = new List<CartColorCardViewModel>();
@@ -137,6 +138,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
                 // bound views never see a half-filled cart.
                 Colors.Clear();
                 Colors.AddRange(viewCartColors, NotifyCollectionChangedAction.Add);
+                _CardPrices = _ProductPrices;
             }
             catch (Exception exc)
             {
@@ -228,7 +230,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             // exception escapes this Task.Run with nothing observing it.
             _ProductPrices = productPricingFeature.Value.ToDictionary(x => x.Key, x => x.Value);
 
-            RefreshColors();
+            Device.BeginInvokeOnMainThread(RefreshColors);
         }
 
         #endregion Tasks

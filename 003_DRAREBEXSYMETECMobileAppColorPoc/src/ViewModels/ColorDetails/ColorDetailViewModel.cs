@@ -816,7 +816,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails
             // Polls every 250 ms until the backing list of the current tab has items, then builds
             // that tab's view. Because SetupColor clears those lists before restarting the
             // loaders, this waits for the new colour's data rather than the old. If the list stays
-            // empty, the loop keeps waiting and the view is never swapped.
+            // empty, the loop stops once the threads that fill it have finished.
             Thread thread = new Thread(() =>
             {
                 ContentView contentView = new ContentView();
@@ -825,7 +825,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails
                 {
 
                     case CurrentTab.Similar:
-                        while (_SimilarColors.Count == 0)
+                        while (_SimilarColors.Count == 0 && (ColorThread?.IsAlive == true || SimiliarThread?.IsAlive == true))
                         {
                             Thread.Sleep(250);
                         }
@@ -835,7 +835,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails
 
                     case CurrentTab.Shades:
 
-                        while (_ShadeColors.Count == 0)
+                        while (_ShadeColors.Count == 0 && (ColorThread?.IsAlive == true || ShadesThread?.IsAlive == true))
                         {
                             Thread.Sleep(250);
                         }
@@ -862,7 +862,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.ColorDetails
                         break;
                     case CurrentTab.Coordinating:
 
-                        while (_ComplementColorCards.Count == 0)
+                        while (_ComplementColorCards.Count == 0 && (ColorThread?.IsAlive == true || ComplementsThread?.IsAlive == true))
                         {
                             Thread.Sleep(250);
                         }

@@ -201,12 +201,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
         }
 
         /// <summary>
-        /// Items.Reverse() here binds to the LINQ Enumerable.Reverse extension. It returns a new
-        /// sequence that is thrown away, so Items keeps its order.
+        /// Reverses the order of Items in place by moving each later colour to the front.
         /// </summary>
         public void ReorderItems()
         {
-            Items.Reverse();
+            for (int i = 1; i < Items.Count; i++) Items.Move(i, 0);
         }
         #endregion
 

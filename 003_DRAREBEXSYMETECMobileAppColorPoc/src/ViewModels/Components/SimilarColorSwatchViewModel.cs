@@ -36,9 +36,24 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
             HideLabel = true;
             Command = new Command(OnTapped);
             ActionCommand = new Command(OnActionTap);
-            // This subscribes to a global store, and nothing here unsubscribes, so the store keeps
-            // every instance alive.
-            Globals.DataStore.UserInfo.MyColorsChanged += FavoritesChanged;
+            // This subscribes to a global store through a weak reference, so the store does not keep
+            // the instance alive; the handler removes itself once the instance has been collected.
+            SubscribeWeakly(this);
+        }
+
+        private static void SubscribeWeakly(SimilarColorSwatchViewModel owner)
+        {
+            var userInfo = Globals.DataStore.UserInfo;
+            WeakReference<SimilarColorSwatchViewModel> weakOwner = new WeakReference<SimilarColorSwatchViewModel>(owner);
+            void Handler(object sender, PropertyChangedEventArgs e)
+            {
+                SimilarColorSwatchViewModel target;
+                if (weakOwner.TryGetTarget(out target))
+                    target.FavoritesChanged(sender, e);
+                else
+                    userInfo.MyColorsChanged -= Handler;
+            }
+            userInfo.MyColorsChanged += Handler;
         }
 
         private void SetIconName()

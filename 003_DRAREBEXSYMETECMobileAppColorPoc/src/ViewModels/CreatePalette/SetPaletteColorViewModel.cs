@@ -79,9 +79,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.CreatePalette
 
         private void OnAddColorCart()
         {
-            // The null-conditional guards a missing swatch, but a placeholder swatch with no
-            // ViewColor still throws here.
-            if (SelectedColorSwatch?.ViewColor.ColorID > 0)
+            if (SelectedColorSwatch?.ViewColor?.ColorID > 0)
             {
                 AddToCartHelper.AddToCart(SelectedColorSwatch.ViewColor, "FromCreatePalette");
             }
@@ -89,7 +87,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.CreatePalette
 
         public void AddColorToCart()
         {
-            if (SelectedColorSwatch?.ViewColor.ColorID > 0)
+            if (SelectedColorSwatch?.ViewColor?.ColorID > 0)
             {
                 AddToCartHelper.AddToCart(SelectedColorSwatch.ViewColor, "FromCreatePalette");
             }

@@ -35,9 +35,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             // The description stays visible only when the localized or fallback text is non-empty.
             _IsDescriptionVisible &= _Description != null && _Description != string.Empty;
 
-            // A null ImageName passes this check and would reach Path.Combine; only an empty
-            // string suppresses the image.
-            if (showImage && curatedCollection.ImageName != string.Empty)
+            // A null or empty ImageName suppresses the image.
+            if (showImage && !string.IsNullOrEmpty(curatedCollection.ImageName))
             {
                 var myDocs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                 // Curated images are read from TabImages, whereas child collections use

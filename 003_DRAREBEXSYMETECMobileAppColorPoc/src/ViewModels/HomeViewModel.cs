@@ -364,6 +364,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             ShowBackgroundImage = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowBackgroundImage);
             ShowHomepageTrends = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowHomepageTrends);
             ShowHomepageSampleInfoBtn = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowHomepageSampleInfoBtn);
+            OnPropertyChanged(nameof(IsHomepageSampleInfoBtnVisible));
             ShowHomepageContentBtn = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowHomepageContentBtn);
             ShowHomepageBtnImages = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowHomepageBtnImages);
 			ShowFindPainter = await FeaturesRegistry.GetFeatureAsync<bool>(FeatureKeys.ShowFindPainter);

@@ -381,29 +381,35 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 
             LoadingMessage = TranslateExtension.GetValue("WelcomePage_ProjectData");
 
-            retries = 0;
-            // This retries every three seconds until rooms load. It runs on the calling thread, so
-            // the screen can't respond while it waits.
-            while (Globals.DataStore.PaintableRooms == null)
+            // This retries every three seconds until rooms load. It runs off the main thread so
+            // the screen stays responsive while it waits.
+            new System.Threading.Thread(new System.Threading.ThreadStart(() =>
             {
-                Globals.DataStore.PaintableRooms = Globals.DataStore.FileSync.GetPaintableRooms();
-
-                if (Globals.DataStore.PaintableRooms == null)
+                retries = 0;
+                while (Globals.DataStore.PaintableRooms == null)
                 {
-                    System.Threading.Thread.Sleep(3000);
-                    if (retries >= 2)
-                    {
-                        ErrorMessage = TranslateExtension.GetValue("WelcomePage_NoRooms");
-                    }
-                    retries++;
-                }
-            }
+                    Globals.DataStore.PaintableRooms = Globals.DataStore.FileSync.GetPaintableRooms();
 
-            // The progress value set here is lower than the one set in the step before, so the bar
-            // can move backward.
-            LoadingProgress = 0.11;
-            ErrorMessage = string.Empty;
-            LoadFindPaintersData();
+                    if (Globals.DataStore.PaintableRooms == null)
+                    {
+                        System.Threading.Thread.Sleep(3000);
+                        if (retries >= 2)
+                        {
+                            ErrorMessage = TranslateExtension.GetValue("WelcomePage_NoRooms");
+                        }
+                        retries++;
+                    }
+                }
+
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    // The progress value set here is lower than the one set in the step before, so the bar
+                    // can move backward.
+                    LoadingProgress = 0.11;
+                    ErrorMessage = string.Empty;
+                    LoadFindPaintersData();
+                });
+            })).Start();
         }
 
         void LoadFindPaintersData()
@@ -550,12 +556,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
                     }
                 }
 
-                LoadingProgress = maxEnd;
-                ErrorMessage = string.Empty;
-                ImagesCountMessage = string.Empty;
-                LoadingMessage = TranslateExtension.GetValue("WelcomePage_LoadingProjectImages");
                 Device.BeginInvokeOnMainThread(() =>
                 {
+                    LoadingProgress = maxEnd;
+                    ErrorMessage = string.Empty;
+                    ImagesCountMessage = string.Empty;
+                    LoadingMessage = TranslateExtension.GetValue("WelcomePage_LoadingProjectImages");
                     LoadRoomImages();
                 });
             })).Start();
@@ -731,7 +737,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
                 var isRatingModalFeatureEnabled = await DependencyService.Resolve<DRAREBEX.Mobile.FeatureToggling.Interfaces.IFeaturesRegistry>().GetFeatureAsync<bool>(FeatureKeys.ShowNativeRatingModal);
                 // The rating prompt is never shown on the very first launch. It is also gated by a
                 // remote feature flag.
-                if (!VersionTracking.IsFirstLaunchEver && isRatingModalFeatureEnabled.Value)
+                if (!VersionTracking.IsFirstLaunchEver && isRatingModalFeatureEnabled != null && isRatingModalFeatureEnabled.Value)
                 {
                     var dateToShowRateModal = Globals.DataStore.UserInfo.DateToShowNativeRatingModal;
 

@@ -111,14 +111,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             while (allSelected.Count == 0)
             {
 
-                randomIndex = rng.Next(0, (_LikedColors.Count - 1));
+                randomIndex = rng.Next(0, _LikedColors.Count);
                 if (!lastDisplayedLiked.Contains(_LikedColors[randomIndex].ColorID))
                 {
                     allSelected.Add(_LikedColors[randomIndex].ColorID, _LikedColors[randomIndex]);
                 }
             }
 
-            for (int i = 0; i < (_LikedColors.Count - 1); i++)
+            for (int i = 0; i < _LikedColors.Count; i++)
             {
                 if (i != randomIndex && !lastDisplayedLiked.Contains(_LikedColors[i].ColorID))
                 {
@@ -127,7 +127,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             }
 
             //Add the colors back that were liked in the last pick if we have room
-            for (int i = 0; i < (_LikedColors.Count - 1); i++)
+            for (int i = 0; i < _LikedColors.Count; i++)
             {
                 if (lastDisplayedLiked.Contains(_LikedColors[i].ColorID))
                 {
@@ -282,11 +282,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
                     {
                         toBeRemoved.Add(color.ColorID);
 
-                        // Every liked colour within ΔE 2.1 of an unpicked one is taken out of the
-                        // user's stored likes. Colours already queued for removal are skipped.
+                        // Liked colours within ΔE 2.1 of an unpicked one are taken out of the
+                        // user's stored likes. Colours already queued for removal, and the ones
+                        // just picked, are skipped.
                         foreach (Color likedColor in _LikedColors)
                         {
-                            if (likedColor.ColorID != color.ColorID && !toBeRemoved.Contains(likedColor.ColorID))
+                            if (likedColor.ColorID != color.ColorID && !toBeRemoved.Contains(likedColor.ColorID)
+                                && !_DisplayedColors.Any(d => d.WasLiked && d.ColorID == likedColor.ColorID))
                             {
                                 difference = ColorMathHelpers.CalculateCIE2000Deltas(selected.LAB, likedColor.LAB, 1, 1, 1);
 

@@ -2,6 +2,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 {
 	using System;
 	using System.Runtime.CompilerServices;
+	using System.Runtime.ExceptionServices;
 	using System.Threading;
 	using System.Threading.Tasks;
 	using System.Windows.Input;
@@ -46,7 +47,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 		/// <summary>
 		/// The parameter sets how many pages to pop; a bare call pops one page.
 		/// </summary>
-		public ICommand BackCommand => new Command<int>(GoBack);
+		public ICommand BackCommand => new Command(p => GoBack(p is int count ? count : 1));
 
 		public virtual void GoBack(int count = 1)
 		{
@@ -165,13 +166,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 				// until the task finishes.
 				UpdateIsBusy(true, lockNavigation);
 				await task;
-				// Runs only on success; a cancelled task skips it and leaves the busy flag set and
-				// navigation locked.
+				// Runs only on success; the other paths reset the state on their own.
 				UpdateIsBusy(false, false);
 			}
 			catch (TaskCanceledException)
 			{
 				//Ignore this exception as occurs Task was cancelled
+				UpdateIsBusy(false, false);
 			}
 			catch (AggregateException ae)
 			{
@@ -197,13 +198,13 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
 				}
 				else
 				{
-					// When the exception is rethrown, the busy state is never reset, so the model
-					// stays busy and navigation stays locked.
-					throw exception;
+					// The busy state is reset before the exception is rethrown.
+					UpdateIsBusy(false, false);
+					ExceptionDispatchInfo.Capture(exception).Throw();
 				}
-				// After an error that was shown to the user, the busy flag is cleared, but
-				// navigation stays locked.
-				UpdateIsBusy(false, true);
+				// After an error that was shown to the user, the busy flag is cleared and
+				// navigation is unlocked.
+				UpdateIsBusy(false, false);
 			}
 		}
 

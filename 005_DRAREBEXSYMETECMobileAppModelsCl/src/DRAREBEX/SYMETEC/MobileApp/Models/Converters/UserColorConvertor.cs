@@ -23,8 +23,8 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Converters
 
         public override UserColor ReadJson(JsonReader reader, Type objectType, UserColor existingValue, bool hasExistingValue, JsonSerializer serializer)
         {
-            // The token value is cast straight to int. Any other token type throws here.
-            var id = (int)reader.Value;
+            // The token value is converted to int. A value that cannot be converted throws here.
+            var id = Convert.ToInt32(reader.Value);
             return new UserColor(id);
         }
     }

@@ -64,11 +64,18 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
             // Each Clear raises a collection Reset, which goes out through the handlers as
             // property-change events.
             MyColors.Clear();
+            MyPalettes.Clear();
             LikedColors.Clear();
             DislikedColors.Clear();
             MyColorFamilies.Clear();
             MyColorSubFamilies.Clear();
 
+            _MyColors.CollectionChanged -= MyColors_CollectionChanged;
+            _MyPalettes.CollectionChanged -= MyPalettes_CollectionChanged;
+            _LikedColors.CollectionChanged -= LikedColors_CollectionChanged;
+            _DislikedColors.CollectionChanged -= DislikedColors_CollectionChanged;
+            _MyColorFamilies.CollectionChanged -= MyColorFamilies_CollectionChanged;
+            _MyColorSubFamilies.CollectionChanged -= MyColorSubFamilies_CollectionChanged;
             _MyColors.CollectionChanged += MyColors_CollectionChanged;
             _MyPalettes.CollectionChanged += MyPalettes_CollectionChanged;
             _LikedColors.CollectionChanged += LikedColors_CollectionChanged;

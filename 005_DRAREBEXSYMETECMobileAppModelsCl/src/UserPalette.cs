@@ -91,11 +91,15 @@ namespace DRAREBEX.SYMETEC.MobileApp.Models.Classes
             {
                 return _Colors;
             }
-            // Replacing the collection raises both events. The new collection gets no
-            // CollectionChanged handler here.
+            // Replacing the collection raises both events. The CollectionChanged handler moves
+            // from the old collection to the new one.
             set
             {
+                if (_Colors != null)
+                    _Colors.CollectionChanged -= Colors_CollectionChanged;
                 _Colors = value;
+                if (_Colors != null)
+                    _Colors.CollectionChanged += Colors_CollectionChanged;
                 OnPropertyChanged("Colors");
                 OnColorsChanged("Colors");
             }

@@ -368,6 +368,10 @@ namespace Primer.Xamarin.Components
                     // same name. That avoids re-entering this callback.
                     button.button.IsEnabled = true;
                     button.SetVariant(button.Variant);
+                    if (button.Inverted)
+                    {
+                        OnInvertedChange(button, false, true);
+                    }
                 }
                 else
                 {

@@ -62,8 +62,9 @@ namespace Primer.Xamarin.Components
                 return;
             }
 
-            // Text is uppercased before the style is reapplied, and the style is set again on
-            // every text change.
+            // The binding is restored first so the label shows the new text, which is then
+            // uppercased before the style is reapplied; the style is set again on every text change.
+            heading.label.SetBinding(Label.TextProperty, new Binding(nameof(Text), source: heading));
             heading.SetLabelText();
             heading.SetLabelSize(heading.Size);
         }

@@ -230,12 +230,13 @@ namespace Primer.Xamarin.Components
 			}
 		}
 
+		private string defaultIconName;
+
 		private static void SetDefaultIcons(Messaging messaging)
 		{
-			// A default glyph is written only when IconName is null or empty. After it is written,
-			// the name is no longer empty, so a later state change keeps the first default glyph
-			// rather than switching to the new state's glyph.
-			if (string.IsNullOrEmpty(messaging.IconName))
+			// A default glyph is written only when IconName is null or empty, or still holds the
+			// default glyph written by an earlier state, so an icon name set by the caller is kept.
+			if (string.IsNullOrEmpty(messaging.IconName) || messaging.IconName == messaging.defaultIconName)
 			{
 				switch (messaging.State)
 				{
@@ -251,6 +252,7 @@ namespace Primer.Xamarin.Components
 						messaging.IconName = "\uE002";
 						break;
 				}
+				messaging.defaultIconName = messaging.IconName;
 			}
 		}
 		#endregion

@@ -45,6 +45,9 @@ namespace Primer.Xamarin.Components
         /// </summary>
         public event EventHandler<EventArgs> InfoButtonTapped;
 
+        Color enabledLabelColor;
+        Color enabledRequiredLabelColor;
+
         public SelectField()
         {
             InitializeComponent();
@@ -157,7 +160,10 @@ namespace Primer.Xamarin.Components
             {
                 // Reruns the required logic so a generated "<label> is required" note picks up the
                 // new label text.
-                selectField.SetIsRequiredProperties(selectField.IsRequired);
+                if (selectField.IsRequired)
+                {
+                    selectField.SetIsRequiredProperties(true);
+                }
             }
         }
 
@@ -188,17 +194,28 @@ namespace Primer.Xamarin.Components
         static void HandleIsEnabledPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var selectField = bindable as SelectField;
-            // Only a change to false is handled here. It recolors the labels from style resources
-            // and disables each inner control, so the Disabled visual states in the XAML take
-            // effect.
+            // A change to false recolors the labels from style resources and disables each inner
+            // control, so the Disabled visual states in the XAML take effect. A change to true
+            // restores them.
             if (selectField != null && newValue != null && (bool)newValue == false)
             {
+                selectField.enabledLabelColor = selectField.fieldLabel.TextColor;
+                selectField.enabledRequiredLabelColor = selectField.fieldRequiredLabel.TextColor;
                 selectField.fieldLabel.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
                 selectField.fieldRequiredLabel.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
                 selectField.infoButton.IsEnabled = false;
                 selectField.picker.IsEnabled = false;
                 selectField.pickerIcon.IsEnabled = false;
                 selectField.fieldNote.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
+            }
+            else if (selectField != null && newValue != null)
+            {
+                selectField.fieldLabel.TextColor = selectField.enabledLabelColor;
+                selectField.fieldRequiredLabel.TextColor = selectField.enabledRequiredLabelColor;
+                selectField.infoButton.IsEnabled = true;
+                selectField.picker.IsEnabled = true;
+                selectField.pickerIcon.IsEnabled = true;
+                selectField.fieldNote.SetBinding(global::Xamarin.Forms.Label.TextColorProperty, new Binding("FieldNoteColor", source: selectField));
             }
         }
 

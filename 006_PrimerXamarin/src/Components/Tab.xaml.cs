@@ -29,9 +29,9 @@ namespace Primer.Xamarin.Components
 		public static readonly BindableProperty ContentProperty =
 			BindableProperty.Create(
 			nameof(Content),
-			typeof(ContentView),
+			typeof(string),
 			typeof(Tab),
-			(ContentView)null);
+			(string)null);
 
 		public string Content
 		{

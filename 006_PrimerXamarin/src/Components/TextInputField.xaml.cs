@@ -194,6 +194,8 @@ namespace Primer.Xamarin.Components
         public event EventHandler<EventArgs> InfoButtonTapped;
         public event EventHandler<EventArgs> TextChanged;
 
+        Color enabledLabelColor, enabledRequiredLabelColor, enabledNoteCountColor;
+
         public TextInputField()
         {
             InitializeComponent();
@@ -254,7 +256,10 @@ namespace Primer.Xamarin.Components
             {
                 // Changing the label re-runs the required logic so a generated note picks up the
                 // new label text.
-                field.SetIsRequiredProperties(field.IsRequired);
+                if (field.IsRequired)
+                {
+                    field.SetIsRequiredProperties(true);
+                }
             }
         }
 
@@ -277,6 +282,9 @@ namespace Primer.Xamarin.Components
                 var isEnabled = (bool)newValue;
                 if (!isEnabled)
                 {
+                    field.enabledLabelColor = field.fieldLabel.TextColor;
+                    field.enabledRequiredLabelColor = field.fieldRequiredLabel.TextColor;
+                    field.enabledNoteCountColor = field.fieldNoteCount.TextColor;
                     field.fieldLabel.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
                     field.fieldRequiredLabel.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
                     field.infoButton.IsEnabled = false;
@@ -284,6 +292,16 @@ namespace Primer.Xamarin.Components
                     field.entryIcon.IsEnabled = false;
                     field.fieldNote.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
                     field.fieldNoteCount.TextColor = StyleHelper.TryGetColor(StyleConstants.PmrColorDisabledLabel);
+                }
+                else
+                {
+                    field.fieldLabel.TextColor = field.enabledLabelColor;
+                    field.fieldRequiredLabel.TextColor = field.enabledRequiredLabelColor;
+                    field.infoButton.IsEnabled = true;
+                    field.entry.IsEnabled = true;
+                    field.entryIcon.IsEnabled = true;
+                    field.fieldNote.SetBinding(global::Xamarin.Forms.Label.TextColorProperty, new Binding(nameof(FieldNoteColor), source: field));
+                    field.fieldNoteCount.TextColor = field.enabledNoteCountColor;
                 }
             }
         }

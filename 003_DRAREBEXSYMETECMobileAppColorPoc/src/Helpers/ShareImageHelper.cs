@@ -303,10 +303,10 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Helpers
             if (img == null) {
                 return;
             }
-            var pain = new SKPaint {
+            var paint = new SKPaint {
                 FilterQuality = SKFilterQuality.High
             };
-            canvas.DrawImage(img, rect, pain);
+            canvas.DrawImage(img, rect, paint);
             // The room image is created per draw and released right after use.
             img.Dispose();
         }

@@ -23,7 +23,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages {
         /// Builds one cart entry's visual tree; the item template calls this for each entry it
         /// shows.
         /// </summary>
-        sealed class fv {
+        sealed class ColorItemTemplate {
             internal object[] parentValues;
             internal global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.CartPage root;
 
@@ -41,19 +41,19 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages {
                 // other entries or the page.
                 global::Xamarin.Forms.Internals.NameScope.SetNameScope(__rootTemplate, new global::Xamarin.Forms.Internals.NameScope());
                 
-                var dt2 = new global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Cards.CartColorCard();
-                dt2.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
+                var card = new global::DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Cards.CartColorCard();
+                card.SetValue(global::Xamarin.Forms.Grid.RowProperty, 0);
                 // Binding "." gives the card the cart entry itself as its binding context.
-                dt2.SetBinding(global::Xamarin.Forms.BindableObject.BindingContextProperty, new global::Xamarin.Forms.Binding("."));
-                __rootTemplate.Children.Add(dt2);
+                card.SetBinding(global::Xamarin.Forms.BindableObject.BindingContextProperty, new global::Xamarin.Forms.Binding("."));
+                __rootTemplate.Children.Add(card);
 
-                var dt3 = new global::Xamarin.Forms.BoxView ();
-                dt3.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
+                var divider = new global::Xamarin.Forms.BoxView ();
+                divider.SetValue(global::Xamarin.Forms.Grid.RowProperty, 1);
                 // A height of 1 makes the divider a thin line; its colour follows the theme
                 // resource and updates if that resource changes.
-                dt3.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, 1d);
-                ((global::Xamarin.Forms.Internals.IDynamicResourceHandler)dt3).SetDynamicResource(global::Xamarin.Forms.BoxView.ColorProperty, "pmr-color-neutral-10");
-                __rootTemplate.Children.Add(dt3);
+                divider.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, 1d);
+                divider.SetDynamicResource(global::Xamarin.Forms.BoxView.ColorProperty, "pmr-color-neutral-10");
+                __rootTemplate.Children.Add(divider);
 
                 return __rootTemplate;
             }

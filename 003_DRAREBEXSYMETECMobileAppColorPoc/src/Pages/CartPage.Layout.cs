@@ -276,7 +276,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages
         /// <summary>
         /// Item template of the colours list: the cart card and its divider.
         /// </summary>
-        private object LoadColorItemTemplate() => new fv { root = this }.LoadDataTemplate();
+        private object LoadColorItemTemplate() => new ColorItemTemplate { root = this }.LoadDataTemplate();
 
         private static Label CreateStyledLabel(string styleKey, string textKey, string textColorKey)
         {

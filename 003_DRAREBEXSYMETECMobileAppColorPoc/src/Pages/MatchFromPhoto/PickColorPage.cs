@@ -60,11 +60,11 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Pages.MatchFromPhoto
 			var skPixelColor = GetPixelColor();
 			var match = ColorTools.GetDRAREBEXColorMatchForPixelColor(skPixelColor);
 			var drarebexMatch = match.Item1;
-			var av = match.Item2;
+			var deltaE = match.Item2;
 
 			if (drarebexMatch.ColorID >= 0)
 			{
-				largeColorCard.BindingContext = new LargeColorCardViewModel(drarebexMatch, $"FromMatch{_FromPoint}", av, true);
+				largeColorCard.BindingContext = new LargeColorCardViewModel(drarebexMatch, $"FromMatch{_FromPoint}", deltaE, true);
 			}
 
 			var outlinePaint = new SKPaint

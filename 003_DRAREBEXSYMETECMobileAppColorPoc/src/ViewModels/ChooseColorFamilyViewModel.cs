@@ -30,7 +30,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels
             Progress = 0.2;
             Title = TranslateExtension.GetValue("Pages_ColorQuiz_ChooseColorFamilyPage_Title");
             Subtitle = TranslateExtension.GetValue("Pages_ColorQuiz_ChooseColorFamilyPage_Subtitle");
-            // Every card starts unselected here, whatever MyColorFamilies already holds.
+            // Each card reads its own selection from MyColorFamilies; the second argument is not used.
             ColorFamilyList = new ObservableCollection<ColorFamilyCardViewModel>(Globals.DataStore.ColorGroupings.Families.Select(f => new ColorFamilyCardViewModel(f, false)));
 
             // Restores the "not sure yet" state from earlier choices, since the list itself is

@@ -50,7 +50,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     long pixelIndex = (y) * imageData.Stride + x * imageData.ChannelCount;
                     long imagePixelIndex = (y) * this.Stride + x * this.ChannelCount;
                     byte alpha = GetAlpha(maskImageData, x, y);
-                    byte greyRGB = (byte)ColorMathHelpers.RGBToGrayScale(imageData.ImageBuffer[pixelIndex], imageData.ImageBuffer[pixelIndex + 1], imageData.ImageBuffer[pixelIndex + 2]);
+                    byte greyRGB = (byte)ColorMathHelpers.RGBToGrayScale(imageData.ImageBuffer[pixelIndex], imageData.ImageBuffer[pixelIndex + GREEN], imageData.ImageBuffer[pixelIndex + BLUE]);
                     SetPixel(imageData, pixelIndex, imagePixelIndex, greyRGB, this.ImageBuffer, alpha);
                     // Only fully opaque mask pixels count towards the prominent grey; partly
                     // transparent edges are greyed but not counted.
@@ -61,17 +61,17 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     // Copies the original colour pixel, with alpha 255 when the source has no
                     // alpha channel.
                     OrginalImageData.ImageBuffer[imagePixelIndex] = imageData.ImageBuffer[pixelIndex];
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 1] = imageData.ImageBuffer[pixelIndex + 1];
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 2] = imageData.ImageBuffer[pixelIndex + 2];
+                    OrginalImageData.ImageBuffer[imagePixelIndex + GREEN] = imageData.ImageBuffer[pixelIndex + GREEN];
+                    OrginalImageData.ImageBuffer[imagePixelIndex + BLUE] = imageData.ImageBuffer[pixelIndex + BLUE];
                     if (imageData.ChannelCount == 4)
                     {
-                        alpha = imageData.ImageBuffer[pixelIndex + 3];
+                        alpha = imageData.ImageBuffer[pixelIndex + ALPHA];
                     }
                     else
                     {
                         alpha = 255;
                     }
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 3] = alpha;
+                    OrginalImageData.ImageBuffer[imagePixelIndex + ALPHA] = alpha;
                 });
             });
             // Picks the most frequent grey from 1 to 255, preferring the brighter level on ties;
@@ -114,7 +114,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                     byte alpha60 = GetAlpha(maskImageData60, x, y);
                     byte alpha30 = GetAlpha(maskImageData30, x, y);
                     byte alpha10 = GetAlpha(maskImageData10, x, y);
-                    byte greyRGB = (byte)ColorMathHelpers.RGBToGrayScale(imageData.ImageBuffer[pixelIndex], imageData.ImageBuffer[pixelIndex + 1], imageData.ImageBuffer[pixelIndex + 2]);
+                    byte greyRGB = (byte)ColorMathHelpers.RGBToGrayScale(imageData.ImageBuffer[pixelIndex], imageData.ImageBuffer[pixelIndex + GREEN], imageData.ImageBuffer[pixelIndex + BLUE]);
                     SetPixel(imageData, pixelIndex, imagePixelIndex, greyRGB, this.ImageBuffer, alpha);
                     SetPixel(imageData, pixelIndex, imagePixelIndex, greyRGB, this.ImageBufferMask60, alpha60);
                     SetPixel(imageData, pixelIndex, imagePixelIndex, greyRGB, this.ImageBufferMask30, alpha30);
@@ -124,17 +124,17 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Classes
                         Interlocked.Increment(ref greyPixelCounter[(int)greyRGB]);
                     }
                     OrginalImageData.ImageBuffer[imagePixelIndex] = imageData.ImageBuffer[pixelIndex];
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 1] = imageData.ImageBuffer[pixelIndex + 1];
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 2] = imageData.ImageBuffer[pixelIndex + 2];
+                    OrginalImageData.ImageBuffer[imagePixelIndex + GREEN] = imageData.ImageBuffer[pixelIndex + GREEN];
+                    OrginalImageData.ImageBuffer[imagePixelIndex + BLUE] = imageData.ImageBuffer[pixelIndex + BLUE];
                     if (imageData.ChannelCount == 4)
                     {
-                        alpha = imageData.ImageBuffer[pixelIndex + 3];
+                        alpha = imageData.ImageBuffer[pixelIndex + ALPHA];
                     }
                     else
                     {
                         alpha = 255;
                     }
-                    OrginalImageData.ImageBuffer[imagePixelIndex + 3] = alpha;
+                    OrginalImageData.ImageBuffer[imagePixelIndex + ALPHA] = alpha;
                 });
             });
             int maxCount = Int32.MinValue;

@@ -96,6 +96,14 @@ namespace DRAREBEX.SYMETEC.MobileApp.Tests
                     Assert.Equal(GetValue("URL_TermsOfUse"), ShownUrl(phone));
                     phone.Do("tap Done");
 
+                    // a failed download is reported, not a crash, and the next tap downloads the file
+                    Environment.SetEnvironmentVariable("CA_DISCOURSE_PDF_URL", baseUrl + "Missing.pdf");
+                    var opened = Launcher.Requests.Count;
+                    phone.Do("tap California supply chain");
+                    phone.Do("wait");
+                    Assert.Empty(phone.Errors);
+                    Assert.Equal(opened, Launcher.Requests.Count);
+                    Environment.SetEnvironmentVariable("CA_DISCOURSE_PDF_URL", baseUrl + "CASupplyDiscourse.pdf");
                     phone.Do("tap California supply chain");
                     phone.Do("wait");
                     var file = Path.Combine(FileSystem.AppDataDirectory, "CASupplyDiscourse.pdf");

@@ -103,15 +103,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Menu
 			byte[] fileBytes;
 
 
-			// A failure here throws past the try below, and the exception escapes the async void
-			// caller.
-			// CA_DISCOURSE_PDF_URL, when set, names another place to download the file from.
-			fileBytes = await client.GetByteArrayAsync(Environment.GetEnvironmentVariable("CA_DISCOURSE_PDF_URL") ?? "https://corporate.example/getmedia/414788f0-48bc-4ee2-8d6c-7cc8b6c1a6b9/CA-Transparency-in-Supply-Chain-Act-(12-15-14).pdf");
-
-			// Only a failed write is reported to the user; the caller treats a null return as
-			// "nothing to open".
+			// A failed download or write is reported to the user; the caller treats a null return
+			// as "nothing to open".
 			try
 			{
+				// CA_DISCOURSE_PDF_URL, when set, names another place to download the file from.
+				fileBytes = await client.GetByteArrayAsync(Environment.GetEnvironmentVariable("CA_DISCOURSE_PDF_URL") ?? "https://corporate.example/getmedia/414788f0-48bc-4ee2-8d6c-7cc8b6c1a6b9/CA-Transparency-in-Supply-Chain-Act-(12-15-14).pdf");
 				File.WriteAllBytes(filePath, fileBytes);
 				return filePath;
 			}

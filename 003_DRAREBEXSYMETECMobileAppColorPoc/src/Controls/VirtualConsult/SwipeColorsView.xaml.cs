@@ -15,6 +15,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult
         private Frame _LastFrame;
         private SwipeColorsViewModel _ViewModel;
         private DateTime _LastMovedExpire = DateTime.MinValue;
+        private bool _Removed;
 
         #endregion
 
@@ -30,11 +31,12 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult
             var lbl = this.FindByName<Label>("DirectionIcon");
 
             // Background watcher, polled every 250 ms: once no drag event has arrived for 500 ms,
-            // it fades out the last hint overlay and re-enables the buttons and card.
+            // it fades out the last hint overlay and re-enables the buttons and card. It ends when
+            // the quiz takes this step off the screen.
             new Thread(() =>
             {
                 var lastFrame = _LastFrame;
-                while (true)
+                while (!_Removed)
                 {
                     lastFrame = _LastFrame;
                     if (DateTime.Now >= _LastMovedExpire && lastFrame != null)
@@ -56,10 +58,16 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.VirtualConsult
                     }
                     Thread.Sleep(250);
                 }
-            }).Start();
+            }) { IsBackground = true }.Start();
         }
 
         #endregion
+
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            _Removed = Parent == null;
+        }
 
         private void OnSwipeLeft_Clicked(object sender, EventArgs e)
         {

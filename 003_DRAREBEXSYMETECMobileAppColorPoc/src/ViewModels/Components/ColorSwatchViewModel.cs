@@ -207,6 +207,26 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
         {
             for (int i = 1; i < Items.Count; i++) Items.Move(i, 0);
         }
+
+        /// <summary>
+        /// Subscribes a swatch to the global store's colour changes through a weak reference, so
+        /// the store does not keep the swatch alive; the handler removes itself once the swatch
+        /// has been collected.
+        /// </summary>
+        protected static void SubscribeWeakly<T>(T owner, Action<T, object, System.ComponentModel.PropertyChangedEventArgs> changed) where T : class
+        {
+            var userInfo = Globals.DataStore.UserInfo;
+            WeakReference<T> weakOwner = new WeakReference<T>(owner);
+            void Handler(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+            {
+                T target;
+                if (weakOwner.TryGetTarget(out target))
+                    changed(target, sender, e);
+                else
+                    userInfo.MyColorsChanged -= Handler;
+            }
+            userInfo.MyColorsChanged += Handler;
+        }
         #endregion
 
         #region ICommand Methods

@@ -33,9 +33,9 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
             HideLabel = hideLabel;
             Command = new Command(OnTapped);
             ActionCommand = new Command(OnActionTap);
-            // This subscribes to a global store, so the store keeps a reference to every swatch
-            // built and nothing here unsubscribes.
-            Globals.DataStore.UserInfo.MyColorsChanged += FavoritesChanged;
+            // This subscribes to a global store through a weak reference, so the store does not keep
+            // the instance alive; the handler removes itself once the instance has been collected.
+            SubscribeWeakly(this, (swatch, sender, e) => swatch.FavoritesChanged(sender, e));
         }
         #endregion
 

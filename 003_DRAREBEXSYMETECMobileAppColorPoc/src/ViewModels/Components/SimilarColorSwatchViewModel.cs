@@ -38,22 +38,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.ViewModels.Components
             ActionCommand = new Command(OnActionTap);
             // This subscribes to a global store through a weak reference, so the store does not keep
             // the instance alive; the handler removes itself once the instance has been collected.
-            SubscribeWeakly(this);
-        }
-
-        private static void SubscribeWeakly(SimilarColorSwatchViewModel owner)
-        {
-            var userInfo = Globals.DataStore.UserInfo;
-            WeakReference<SimilarColorSwatchViewModel> weakOwner = new WeakReference<SimilarColorSwatchViewModel>(owner);
-            void Handler(object sender, PropertyChangedEventArgs e)
-            {
-                SimilarColorSwatchViewModel target;
-                if (weakOwner.TryGetTarget(out target))
-                    target.FavoritesChanged(sender, e);
-                else
-                    userInfo.MyColorsChanged -= Handler;
-            }
-            userInfo.MyColorsChanged += Handler;
+            SubscribeWeakly(this, (swatch, sender, e) => swatch.FavoritesChanged(sender, e));
         }
 
         private void SetIconName()

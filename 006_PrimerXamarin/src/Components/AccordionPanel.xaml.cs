@@ -111,13 +111,13 @@ namespace Primer.Xamarin.Components
                 if (!panel.IsOpen)
                 {
                     //Is Closed (IsOpen = false).
-                    VisualStateManager.GoToState(panel, "Open");
+                    VisualStateManager.GoToState(panel, "Closed");
                     panel.Close();
                 }
                 else
                 {
                     //Is Open (IsOpen = true).
-                    VisualStateManager.GoToState(panel, "Closed");
+                    VisualStateManager.GoToState(panel, "Open");
                     panel.Open();
                 }
             }

@@ -57,8 +57,7 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
         public static readonly BindableProperty IsSelectableProperty = BindableProperty.Create(nameof(IsSelectable), typeof(bool), typeof(ColorFamilyCard), defaultValue: false, BindingMode.OneWay, null, null, null, null, null);
         public bool IsSelectable { get => (bool)GetValue(IsSelectableProperty); set => SetValue(IsSelectableProperty, value); }
         /// <summary>
-        /// This handler rebuilds the grid for any change to the collection, but it only runs if it
-        /// is attached to the collection's CollectionChanged event.
+        /// This handler rebuilds the grid for any change to the bound collection.
         /// </summary>
         private void Colors_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -69,10 +68,15 @@ namespace DRAREBEX.SYMETEC.MobileApp.ColorPoc.Controls.Grids
         {
             base.OnPropertyChanged(propertyName);
 
-            // Assigning a new collection rebuilds the grid. Changes to an existing collection's
-            // items do not reach this path.
+            // Assigning a new collection rebuilds the grid and hooks its changes, which rebuild it
+            // through Colors_CollectionChanged.
             if (propertyName == ColorSubFamiliesProperty.PropertyName)
             {
+                if (ColorSubFamilies != null)
+                {
+                    ColorSubFamilies.CollectionChanged -= Colors_CollectionChanged;
+                    ColorSubFamilies.CollectionChanged += Colors_CollectionChanged;
+                }
                 OnDisplayChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(ColorSubFamilies)));
             }
         }
